@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class RecordScore {
+	
+	//记录当前的分数
+	public static int m_i_record_current_score;
+}
