@@ -53,6 +53,15 @@ public class AddScene : MonoBehaviour
     /// </summary>
     public static m_E_Select_Screen m_e_change_screen;
 
+    /// <summary>
+    /// Colour schemes of GameMenu.m_i_change_screen: 0 grey, then blue, yellow and purple, four
+    /// in all.
+    /// </summary>
+    public static int m_i_blue = 1;
+    public static int m_i_yellow = 2;
+    public static int m_i_radom = 3;
+    public static int m_i_radom_count = 4;
+
     public enum m_E_add_Screen
     {
         null_screen, add_screen

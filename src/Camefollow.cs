@@ -63,7 +63,7 @@ public class Camefollow : MonoBehaviour
 		}
 
 		//Manuel operation
-		if (GameMenu.m_e_follow == GameMenu.m_E_follow_Camera.manuel_camera) {
+		if (GameMenu.m_e_follow == GameMenu.m_E_follow_Camera.ball_camera) {
 			
 			//if land Empty,but ball exit camera still follow ball.
 			//The game state must be manuel follow
