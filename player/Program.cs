@@ -87,7 +87,8 @@ public static class Program
 	static void Show()
 	{
 		foreach (Host.Drawing d in Host.Drawn)
-			Console.WriteLine("gui " + d.kind + " " + d.name + " " + d.rect);
+			if (d.rect.x < Screen.width && d.rect.y < Screen.height && d.rect.x + d.rect.width > 0 && d.rect.y + d.rect.height > 0)
+				Console.WriteLine("gui " + d.kind + " " + d.name + " " + d.rect);
 		foreach (GameObject g in Host.Scene.ToArray())
 		{
 			if (!g.active) continue;

@@ -55,10 +55,8 @@ public class Camefollow : MonoBehaviour
 		}
 
 		//Game Start
-		if(Game_enum_judge.m_e_ball_land_v3_begin == Game_enum_judge.m_E_ball_v3_begin.enum_origin)
+		else if(Game_enum_judge.m_e_ball_land_v3_begin == Game_enum_judge.m_E_ball_v3_begin.enum_origin)
 		{
-			// This check comes after the one above with the same origin condition, so at the
-			// origin the final position is (0,0,-2).
 			this.transform.position = new Vector3(0,0,-2);
 		}
 

@@ -132,9 +132,8 @@ public void hit_drop_ball(int count)
 				m_i_hit_first_ball++;
 				m_i_hit_scend_ball = 0;
 				m_i_hit_scend_ball = bolletcollider.m_ball_All_Score_count;
-				// This difference is always 0, so the later throws always play the single-hit
-				// sound.
-				sum = m_i_hit_scend_ball - m_i_hit_scend_ball;
+				// The pins down so far less this pin's hit count picks the single or the plural sound.
+				sum = m_i_hit_scend_ball - m_i_hit_first_ball;
 
 				hit_drop_ball(sum);
 			}
@@ -143,7 +142,7 @@ public void hit_drop_ball(int count)
 				m_i_hit_first_ball++;
 				m_i_hit_scend_ball =0;
 				m_i_hit_scend_ball = bolletcollider.m_ball_All_Score_count;
-				sum = m_i_hit_scend_ball - m_i_hit_scend_ball;
+				sum = m_i_hit_scend_ball - m_i_hit_first_ball;
 				hit_drop_ball(sum);
 			}
 
