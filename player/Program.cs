@@ -10,35 +10,39 @@ public static class Program
 
 	public static void Main(string[] args)
 	{
-		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+		Start();
+		string line;
+		while (!Host.QuitRequested && (line = Console.ReadLine()) != null) Execute(line);
+		if (!Host.QuitRequested) Execute("quit");
+		Console.WriteLine("quit");
+	}
+
+	/// <summary>Builds the prefabs and the scene, as the engine loads the game's scene.</summary>
+	public static void Start()
+	{
 		BuildPrefabs();
 		BuildScene();
-		string line;
-		while (!Host.QuitRequested && (line = Console.ReadLine()) != null)
+	}
+
+	/// <summary>Runs one command line; echoes it first.</summary>
+	public static void Execute(string line)
+	{
+		string command = line.Split('#')[0].Trim();
+		if (command.Length == 0) return;
+		Console.WriteLine("> " + command);
+		try
 		{
-			string command = line.Split('#')[0].Trim();
-			if (command.Length == 0) continue;
-			Console.WriteLine("> " + command);
-			try
-			{
-				Run(command.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
-			}
-			catch (FormatException)
-			{
-				Console.WriteLine("? numbers expected");
-			}
-			catch (IndexOutOfRangeException)
-			{
-				Console.WriteLine("? missing arguments");
-			}
+			Run(command.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
 		}
-		if (!Host.QuitRequested)
+		catch (FormatException)
 		{
-			Application.Quit();
-			Host.Frame(FrameTime, null, KeyCode.None);
+			Console.WriteLine("? numbers expected");
 		}
-		Console.WriteLine("quit");
+		catch (IndexOutOfRangeException)
+		{
+			Console.WriteLine("? missing arguments");
+		}
 	}
 
 	static void Run(string[] c)
