@@ -56,4 +56,84 @@ public class RuleTests
 		Assert.Same(pin, new Tool().LoadModel("bottle"));
 		Assert.Null(new Tool().LoadModel("no such prefab"));
 	}
+
+	[Fact]
+	public void APinIsDownOnlyWhenAllThreeAxesLeaveTheirWholeNumbersOrAMineWent()
+	{
+		AddScene scene = new GameObject("scene").AddComponent<AddScene>();
+		AddScene.m_list_bowing.Clear();
+		bolletcollider.m_b_collider_delete_land = false;
+		int before = bolletcollider.m_i_collider_bowling_count;
+		Bowing pin = Pin(new Vector3(0.5f, 0.5f, 0.5f)), other = Pin(new Vector3(2.5f, 0, 0));
+		pin.goo.transform.position = new Vector3(1.5f, 1.5f, 0.5f);
+		scene.check_bowing_fall();
+		Assert.False(pin.isHit);
+		pin.goo.transform.position = new Vector3(1.5f, 1.5f, -1.5f);
+		scene.check_bowing_fall();
+		Assert.True(pin.isHit);
+		Assert.False(other.isHit);
+		Assert.Equal(before + 1, bolletcollider.m_i_collider_bowling_count);
+		bolletcollider.m_b_collider_delete_land = true;
+		scene.check_bowing_fall();
+		bolletcollider.m_b_collider_delete_land = false;
+		Assert.True(other.isHit);
+		Assert.Equal(before + 2, bolletcollider.m_i_collider_bowling_count);
+		for (int i = 0; i < 126; i++) Host.Frame(0.02f, null, KeyCode.None);
+		Assert.False(pin.goo);
+	}
+
+	static Bowing Pin(Vector3 at)
+	{
+		GameObject g = new GameObject("pin");
+		g.transform.position = at;
+		Bowing b = new Bowing { goo = g, m_bowling_x = (int)at.x, m_bowling_y = (int)at.y, m_bowling_z = (int)at.z };
+		AddScene.m_list_bowing.Add(b);
+		return b;
+	}
+
+	[Fact]
+	public void TheScoreAddsTheBonusForBallsLeftAndKeepsOnlyTheBest()
+	{
+		GameMenu.scorePerStage[0] = -1;
+		recordlevel.m_i_record_Select_level = 0;
+		int[] ballsLeft = { 2, 1, 0 }, expected = { 3500, 1500, 500 };
+		for (int i = 0; i < 3; i++)
+		{
+			Addscore.m_i_all_score = 0;
+			Addscore.m_b_break = true;
+			bolletcollider.m_i_collider_bowling_count = 5;
+			UseBallCount.m_i_ball_use_count = ballsLeft[i];
+			Assert.Equal(expected[i], Addscore.Get_current_score());
+			Assert.Equal(3500, GameMenu.scorePerStage[0]);
+		}
+		// Computed once until m_b_break is set again.
+		bolletcollider.m_i_collider_bowling_count = 9;
+		Assert.Equal(500, Addscore.Get_current_score());
+	}
+
+	[Fact]
+	public void MyCameraScriptsFollowsItsTargetDampedAndHeldInItsLimits()
+	{
+		MyCameraScripts follow = new GameObject("camera").AddComponent<MyCameraScripts>();
+		GameObject target = new GameObject("target");
+		follow.m_target = target.transform;
+		target.transform.rotation = Quaternion.Euler(0, 90, 0);
+		Host.Frame(0.02f, null, KeyCode.None);
+		Vector3 at = follow.transform.position;
+		// The angle moves 3 * 0.02 of the way to 90 degrees, the height 2 * 0.02 of the way to 5.
+		Assert.Equal(-10 * Math.Sin(5.4 * Math.PI / 180), at.x, 3);
+		Assert.Equal(0.2f, at.y, 3);
+		Assert.Equal(-10 * Math.Cos(5.4 * Math.PI / 180), at.z, 3);
+
+		target.transform.rotation = Quaternion.identity;
+		target.transform.position = new Vector3(3, 0, 0);
+		Host.Frame(0.02f, null, KeyCode.None);
+		Assert.Equal(1.6f, follow.transform.position.x);
+		Assert.Equal(1.6f, target.transform.position.x);
+
+		target.transform.position = new Vector3(1, 0, 40);
+		Host.Frame(0.02f, null, KeyCode.None);
+		Assert.Equal(0, follow.transform.position.x);
+		Assert.Equal(20, follow.transform.position.z);
+	}
 }
