@@ -8,6 +8,9 @@ public static class Program
 {
 	const float FrameTime = 0.02f;
 
+	/// <summary>The menu script, where the phone's offer wall would send the coins it pays.</summary>
+	public static GameMenu Menu;
+
 	public static void Main(string[] args)
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -120,7 +123,7 @@ public static class Program
 		sky.Skybox_Screen_3 = new GameObject("Skybox_Screen_3");
 		sky.Skybox_Screen_4 = new GameObject("Skybox_Screen_4");
 		// After AddScene, whose Start sets a menu state that GameMenu.Start then replaces.
-		game.AddComponent<GameMenu>();
+		Menu = game.AddComponent<GameMenu>();
 	}
 
 	/// <summary>Pins, ice and obstacles stand on AddScene's grid around z 0; their colliders stand

@@ -136,4 +136,30 @@ public class RuleTests
 		Assert.Equal(0, follow.transform.position.x);
 		Assert.Equal(20, follow.transform.position.z);
 	}
+
+	[Fact]
+	public void EachShopItemCostsItsPriceAndAddsItsCountAndIsSaved()
+	{
+		Program.Start();
+		foreach (string line in new[] { "wait 2", "tap 406 697", "wait 30" }) Program.Execute(line);
+		int coins = Const1.dianjin_MCoin;
+		Program.Menu.addMbi("6800");
+		Assert.Equal(coins + 6800, Const1.dianjin_MCoin);
+		int[] prices = { 200, 300, 500, 600, 800, 1000 }, adds = { 3, 5, 7, 9, 15, 20 };
+		for (int i = 0; i < 12; i++)
+		{
+			int mines = landcount.m_i_land_count, brooms = Sweep_Clear.m_Sweep_Clear, before = Const1.dianjin_MCoin;
+			Program.Execute("tap " + (106 + i % 3 * 140) + " " + (232 + i / 3 * 141));
+			Program.Execute("wait 30");
+			Assert.Contains(Host.Drawn, d => d.name == "shopping/buySuccess");
+			Assert.Equal(before - prices[i % 6], Const1.dianjin_MCoin);
+			Assert.Equal(mines + (i < 6 ? adds[i] : 0), landcount.m_i_land_count);
+			Assert.Equal(brooms + (i < 6 ? 0 : adds[i - 6]), Sweep_Clear.m_Sweep_Clear);
+			Assert.Equal(Const1.dianjin_MCoin, PlayerPrefs.GetInt(GameMenu.save_name_mCoin));
+			Program.Execute("tap 327 360");
+			Program.Execute("wait 30");
+			Assert.DoesNotContain(Host.Drawn, d => d.name == "shopping/buySuccess");
+		}
+		Assert.Equal(coins, Const1.dianjin_MCoin);
+	}
 }
