@@ -90,16 +90,15 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Only what GUI.matrix needs: a translation and a scale (the rotation is kept, not drawn).</summary>
+	/// <summary>Only what GUI.matrix needs: a translation and a scale (the GUI is never turned).</summary>
 	public struct Matrix4x4
 	{
 		internal Vector3 translation;
-		internal Quaternion rotation;
 		internal Vector3 scale;
 		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
 		{
 			Matrix4x4 m;
-			m.translation = pos; m.rotation = q; m.scale = s;
+			m.translation = pos; m.scale = s;
 			return m;
 		}
 		internal Rect Apply(Rect r)
@@ -125,8 +124,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
 		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 

@@ -108,11 +108,7 @@ namespace UnityEngine
 	{
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
-		}
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 		/// <summary>No parenting in the stand-in: every object is a root.</summary>
 		public Transform root { get { return this; } }
 		public void Rotate(Vector3 eulers) { rotation = rotation * Quaternion.Euler(eulers); }

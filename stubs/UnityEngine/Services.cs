@@ -15,9 +15,9 @@ namespace UnityEngine
 		public static float deltaTime { get { return unscaledDeltaTime * timeScale; } }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 	public enum KeyCode { None = 0, Escape = 27 }
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+	public enum ScaleMode { StretchToFill }
 
 	public struct Touch
 	{
@@ -220,8 +220,6 @@ namespace UnityEngine
 				if (t < 0 || t >= best) continue;
 				best = t;
 				hitInfo.collider = c;
-				hitInfo.distance = t;
-				hitInfo.point = ray.origin + ray.direction * t;
 			}
 			return hitInfo.collider != null;
 		}
