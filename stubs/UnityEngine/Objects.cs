@@ -37,7 +37,6 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 		internal bool activeSelf = true;
-		internal bool isPrefab;
 		internal readonly List<Component> components = new List<Component>();
 		readonly Transform m_transform;
 
@@ -56,7 +55,7 @@ namespace UnityEngine
 				return m_transform;
 			}
 		}
-		public bool active { get { return activeSelf; } set { activeSelf = value; } }
+		public bool active { get { return activeSelf; } }
 		public void SetActiveRecursively(bool state) { activeSelf = state; }
 
 		public T AddComponent<T>() where T : Component, new()
@@ -68,31 +67,26 @@ namespace UnityEngine
 		}
 		internal T Get<T>() where T : Component
 		{
-			foreach (Component c in components) if (c is T && !c.destroyed) return (T)c;
+			foreach (Component c in components) if (c is T) return (T)c;
 			return null;
 		}
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
-			return Host.Scene.FindAll(g => g.activeSelf && !g.destroyed && g.tag == tag).ToArray();
+			return Host.Scene.FindAll(g => g.activeSelf && g.tag == tag).ToArray();
 		}
 	}
 
 	public class MissingReferenceException : Exception
 	{
-		public MissingReferenceException(string name) : base("The object of type 'GameObject' named '" + name + "' has been destroyed but you are still trying to access it.") { }
+		public MissingReferenceException(string name) : base(name + " was destroyed") { }
 	}
 
 	public class Component : Object
 	{
-		GameObject m_gameObject;
-		public GameObject gameObject
-		{
-			get { return m_gameObject; }
-			internal set { m_gameObject = value; }
-		}
+		public GameObject gameObject { get; internal set; }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		internal override bool IsDestroyed { get { return destroyed || m_gameObject.destroyed; } }
+		internal override bool IsDestroyed { get { return gameObject.destroyed; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public Rigidbody rigidbody { get { return gameObject.Get<Rigidbody>(); } }
 		public string tag { get { return gameObject.tag; } }
@@ -151,7 +145,7 @@ namespace UnityEngine
 			get
 			{
 				foreach (GameObject g in Host.Scene)
-					if (g.tag == "MainCamera" && g.activeSelf && !g.destroyed && g.Get<Camera>()) return g.Get<Camera>();
+					if (g.tag == "MainCamera" && g.activeSelf && g.Get<Camera>()) return g.Get<Camera>();
 				return null;
 			}
 		}
