@@ -85,7 +85,7 @@ public class PlayTests
 
 		// Level 29 has five ice blocks and no pins.
 		game = Play(LevelSelect + NextPage + "tap 330 380\nwait 10\nshow\n", NoHints, GameMenu.save_name_maxStagenum + "=28");
-		Assert.Equal(5, Count(game.Show(0), "object ") - 5);
+		Assert.Equal(5, game.Show(0).Count(l => l.Contains(" tag ice ")));
 		Assert.True(Has(game.Show(0), "gui button pause"));
 	}
 
