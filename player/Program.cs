@@ -96,7 +96,7 @@ public static class Program
 		foreach (Host.Drawing d in Host.Drawn)
 			if (d.rect.x < Screen.width && d.rect.y < Screen.height && d.rect.x + d.rect.width > 0 && d.rect.y + d.rect.height > 0)
 				Console.WriteLine("gui " + d.kind + " " + d.name + " " + d.rect);
-		foreach (GameObject g in Host.Scene.ToArray())
+		foreach (GameObject g in Host.Scene)
 		{
 			if (!g.active) continue;
 			Vector2? tap = Host.TapPoint(g);
