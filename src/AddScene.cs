@@ -244,14 +244,14 @@ public class AddScene : MonoBehaviour
                         GameMenu.m_E_Menu = GameMenu.m_E_Game_Menu_State.game_normal;
                         break;
                     case GameMenu.m_E_Game_Menu_State.again_Game:
-                        Delete_All_hinder();
+                        Delete_All_hinder_and_Ice();
                         Add_ball();
                         // Every restart, next level or current-level load resets the throw budget
                         // to 3 balls.
                         UseBallCount.m_i_ball_use_count = 3;
                         JudgeGame_win_fail.m_b_Win_fail_land_ball = false;
-                        // Hinders, the ball and pins are removed before the level string is parsed
-                        // again. Without this, objects from the previous layout would remain.
+                        // Hinders, ice, the ball and pins are removed before the level string is
+                        // parsed again. Without this, objects from the previous layout would remain.
                         Game_Next_To_level(recordlevel.m_i_record_Select_level);
                         GameMenu.m_E_Menu = GameMenu.m_E_Game_Menu_State.game_normal;
                         break;
@@ -715,7 +715,7 @@ public class AddScene : MonoBehaviour
                 break;
         }
         //点击返回键按  暂停游戏
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (m_Enum_State == Game_State.Gameing)
             {
@@ -748,9 +748,9 @@ public class AddScene : MonoBehaviour
     }
 
     /// <summary>
-    /// A pin counts as knocked down when land deletion is flagged, or when its x, y and z,
-    /// truncated to integers, all differ from their spawn values. Moving along only one or two axes
-    /// does not count. Each pin is scored once through isHit and destroyed 2.5 seconds later.
+    /// A pin counts as knocked down when land deletion is flagged, or when its x, y or z, truncated
+    /// to integers, differs from its spawn value. Each pin is scored once through isHit and
+    /// destroyed 2.5 seconds later.
     /// </summary>
     public void check_bowing_fall()
     {
@@ -761,7 +761,7 @@ public class AddScene : MonoBehaviour
             {
                 if (!bw.isHit)
                 {
-                    if (bolletcollider.m_b_collider_delete_land || (bw.m_bowling_x != (int)bw.goo.transform.position.x && bw.m_bowling_y != (int)bw.goo.transform.position.y && bw.m_bowling_z != (int)bw.goo.transform.position.z))
+                    if (bolletcollider.m_b_collider_delete_land || (bw.m_bowling_x != (int)bw.goo.transform.position.x || bw.m_bowling_y != (int)bw.goo.transform.position.y || bw.m_bowling_z != (int)bw.goo.transform.position.z))
                     {
                         bolletcollider.m_ball_All_Score_count += 1;
                         bolletcollider.m_i_collider_bowling_count += 1;
@@ -774,6 +774,7 @@ public class AddScene : MonoBehaviour
             {
                 // An entry whose GameObject is already destroyed is dropped from the list.
                 m_list_bowing.Remove(bw);
+                i--;
             }
         }
     }

@@ -1037,7 +1037,10 @@ public class GameMenu : MonoBehaviour {
 	public void Clear_or_next_to_level()
 	{
 		recordlevel.m_i_Record_level_Draw_star_count=recordlevel.m_i_clear_lock_next_to_level;
-		recordlevel.m_i_Array_level_star[recordlevel.m_i_Record_level_Draw_star_count]=JudgeGame.m_i_Record_ball_change_star_count;
+		if(JudgeGame.m_i_Record_ball_change_star_count>recordlevel.m_i_Array_level_star[recordlevel.m_i_Record_level_Draw_star_count])
+		{
+			recordlevel.m_i_Array_level_star[recordlevel.m_i_Record_level_Draw_star_count]=JudgeGame.m_i_Record_ball_change_star_count;
+		}
 		if(m_E_Menu!=m_E_Game_Menu_State.fail_menu)
 		{
 			if(recordlevel.m_i_record_Select_level==recordlevel.m_i_clear_lock_next_to_level)
@@ -1474,24 +1477,24 @@ public class GameMenu : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// This picks the scene variant from m_i_change_camera, not from m_i_change_screen. Values
-	/// outside 0–3 leave the previous screen.
+	/// This picks the scene variant from m_i_change_screen. Values outside 0–3 leave the previous
+	/// screen.
 	/// </summary>
 	public void change_add_change()
 	{
-		if(m_i_change_camera==0)
+		if(m_i_change_screen==0)
 		{
 			AddScene.m_e_change_screen=AddScene.m_E_Select_Screen.screen1;
 		}
-		if(m_i_change_camera==1)
+		if(m_i_change_screen==1)
 		{
 			AddScene.m_e_change_screen=AddScene.m_E_Select_Screen.screen2;
 		}
-		if(m_i_change_camera==2)
+		if(m_i_change_screen==2)
 		{
 			AddScene.m_e_change_screen=AddScene.m_E_Select_Screen.screen3;
 		}
-		if(m_i_change_camera==3)
+		if(m_i_change_screen==3)
 		{
 			AddScene.m_e_change_screen=AddScene.m_E_Select_Screen.screen4;
 		}
@@ -1526,9 +1529,9 @@ public class GameMenu : MonoBehaviour {
 		        m_E_button_State =m_E_Game_Menu_button_State.button_Shopping_add_land_down;
 	 	}
 		
-		// The shop is drawn over the game screen while this state holds. The shop's own return
-		// button resets m_E_button_State.
-		if(m_E_button_State ==m_E_Game_Menu_button_State.button_Shopping_add_land_down)
+		// The shop is drawn over the game screen while this state holds, and while its own return
+		// button is down, until that button resets m_E_button_State.
+		if(m_E_button_State ==m_E_Game_Menu_button_State.button_Shopping_add_land_down || m_E_button_State ==m_E_Game_Menu_button_State.button_Shopping_return_down)
 		{
 			Game_Shopping();
 		}
@@ -1557,7 +1560,8 @@ public class GameMenu : MonoBehaviour {
 			}
 		}
 		
-		if(m_E_button_State ==m_E_Game_Menu_button_State.button_Shopping_add_Sweep_down)
+		// With no land left, the land count's shop above already runs a pending return.
+		if(m_E_button_State ==m_E_Game_Menu_button_State.button_Shopping_add_Sweep_down || m_E_button_State ==m_E_Game_Menu_button_State.button_Shopping_return_down && landcount.m_i_land_count>0)
 		{
 			Game_Shopping();
 		}
@@ -2016,7 +2020,7 @@ public class GameMenu : MonoBehaviour {
 	    {
 			recordlevel.m_i_Array_level_star[recordlevel.m_i_record_Select_level]=JudgeGame.m_i_Record_ball_change_star_count;
 		}
-		if(recordlevel.m_i_clear_lock_next_to_level==recordlevel.m_i_record_Select_level)
+		if(recordlevel.m_i_clear_lock_next_to_level==recordlevel.m_i_record_Select_level && JudgeGame.m_i_Record_ball_change_star_count>recordlevel.m_i_Array_level_star[recordlevel.m_i_clear_lock_next_to_level])
 		{
 			recordlevel.m_i_Array_level_star[recordlevel.m_i_clear_lock_next_to_level]=JudgeGame.m_i_Record_ball_change_star_count;
 		}
@@ -2298,29 +2302,27 @@ public class GameMenu : MonoBehaviour {
 		
 		if(isStartAnimation){
 			if(moveState==1){
-				// Slides 14 px per call toward willNextStage*-480 and snaps there once past it.
-				// For example, moving to page 2 stops exactly at -960.
+				// Slides 14 px per call toward willNextStage*-480 and snaps there once at or past
+				// it, as when the drag already reached it. For example, page 2 stops exactly at -960.
 				if(ScrollPosition.x < willNextStage*-480){
 					ScrollPosition.x=ScrollPosition.x+14;
-					
-					if(ScrollPosition.x > willNextStage*-480){
-						ScrollPosition.x=willNextStage*-480;
-						selectStage_currentPage=willNextStage;
-						isStartAnimation=false;
-						moveState=0;
-					}
+				}
+				if(ScrollPosition.x >= willNextStage*-480){
+					ScrollPosition.x=willNextStage*-480;
+					selectStage_currentPage=willNextStage;
+					isStartAnimation=false;
+					moveState=0;
 				}
 				
 			}else if(moveState==-1){
 				if(ScrollPosition.x > willNextStage*-480){
 					ScrollPosition.x=ScrollPosition.x-14;
-
-					if(ScrollPosition.x < willNextStage*-480){
-						ScrollPosition.x=willNextStage*-480;
-						selectStage_currentPage=willNextStage;
-						isStartAnimation=false;
-						moveState=0;
-					}
+				}
+				if(ScrollPosition.x <= willNextStage*-480){
+					ScrollPosition.x=willNextStage*-480;
+					selectStage_currentPage=willNextStage;
+					isStartAnimation=false;
+					moveState=0;
 				}
 			}
 		}

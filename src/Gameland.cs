@@ -87,6 +87,8 @@ public class Gameland : MonoBehaviour {
 						Const1.isFirstInstall = Const1.isFirstInstall+1;
 						PlayerPrefs.SetInt(GameMenu.save_name_first,Const1.isFirstInstall);
 						return;}
+					// Each touch ends an earlier grab; only one that hits the block starts a new one.
+					m_b_is_Touch_ball = false;
 					//获取触碰点的坐标
 					Vector2 touchPoint = Input.touches[0].position;
 					//创建一条射线

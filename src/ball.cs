@@ -123,11 +123,12 @@ public class ball : MonoBehaviour
 				Game_Play_ball_touch ();
 			}
 
-			// One-shot request from elsewhere: reset the ball, re-arm the ball counter and clear
-			// the flag so this runs once.
+			// One-shot request from elsewhere: reset the ball, re-arm the ball counter, restore the
+			// resting drag and clear the flag so this runs once.
 			if (AddScene.isStartInitBall) {
 				Init_Game_ball_Position ();
 				m_e_ball_less_count = m_E_ball_less.enum_less;
+				rigidbody.drag = 6f;
 				rigidbody.angularDrag = 0f;
 				AddScene.isStartInitBall = false;
 			}
@@ -253,6 +254,8 @@ public class ball : MonoBehaviour
 										PlayerPrefs.SetInt (GameMenu.save_name_first, Const1.isFirstInstall);
 										return;
 								}
+								// Each touch ends an earlier grab; only one that hits the ball starts a new one.
+								m_b_is_Touch_ball = false;
 								Vector2 touchPosition = Input.touches [0].position;
 								Ray ray = Camera.main.ScreenPointToRay (touchPosition);
 								RaycastHit hit;
@@ -325,7 +328,7 @@ public class ball : MonoBehaviour
 						Vector3 offset_z = c.ScreenToWorldPoint (v32) - transform.position;
 						Vector3 T_dist1 = c.ScreenToWorldPoint (v32);
 						float temp_y = offset_z.y - T_dist.y;
-						float temp_x = offset_x.x + T_dist1.x;
+						float temp_x = T_dist1.x - offset_x.x;
 						Vector3 T_dist_z = c.ScreenToWorldPoint (transform.position);
 						
 						// Screen y maps to lane z here, and z is held at 4 or more so the ball

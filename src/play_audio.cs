@@ -142,8 +142,11 @@ public class play_audio : MonoBehaviour
 		 * 
 		 * */
 		if (m_e_audio == m_E_audio_play.audio_begin_play) {
-			// Background and level music are switched so only one plays at a time.
+			// Background and level music are switched so only one plays at a time, and a win or
+			// fail jingle still playing ends.
 			m_audio_background.Stop ();
+			m_audio_win_music.Stop ();
+			m_audio_fail_music.Stop ();
 			m_audio_level_play.Play ();
 			m_e_audio = m_E_audio_play.audio_null;
 		}
@@ -191,10 +194,9 @@ public class play_audio : MonoBehaviour
 		}
 
 
-		// While a win or fail jingle plays, this calls Play on the level music every frame, which
-		// restarts it.
+		// While a win or fail jingle plays, the level music stays paused.
 		if ((m_audio_win_music != null && m_audio_win_music.isPlaying) || (m_audio_fail_music != null && m_audio_fail_music.isPlaying)) {
-			m_audio_level_play.Play ();
+			m_audio_level_play.Pause ();
 		}
 
 

@@ -48,7 +48,7 @@ public class MenuTests
 	public void LevelSelectPagesLocksBackKeyAndStartingALevel()
 	{
 		string page = "show\n" + NextPage;
-		Game game = Play(LevelSelect + page + page + page + "show\ntap 170 250\nwait 30\nshow\nkey Escape\nwait 2\nshow\n");
+		Game game = Play(LevelSelect + page + page + page + "show\ntap 170 250\nwait 30\nshow\nkey Escape\nkey Escape\nkey Escape\nwait 2\nshow\n");
 		int[] levels = { 20, 20, 20, 5 };
 		for (int n = 0; n < 4; n++)
 		{
@@ -58,9 +58,11 @@ public class MenuTests
 			Assert.Equal(3, Count(shown, "gui texture selectStage_small"));
 			Assert.True(Has(shown, "gui texture selectStage_big (" + (184 + 30 * n) + ", 742"));
 		}
-		// A tap on a locked level does nothing; the back key returns to the main menu.
+		// A tap on a locked level does nothing; the back key, held for three frames, returns to the
+		// main menu and no further.
 		Assert.True(Has(game.Show(4), "gui button level_bullet"));
 		Assert.True(Has(game.Show(5), "gui button mainstart"));
+		Assert.False(Has(game.Show(5), "gui texture quit/4"));
 
 		game = Play(Level1 + "show\n", NoHints);
 		string[] level = game.Show(0);

@@ -21,7 +21,7 @@ public class PlayTests
 	[Fact]
 	public void AStrikeKnocksThePinDownAndWinsTheLevel()
 	{
-		Game game = Play(Level1 + Strike + "wait 95\nshow\nwait 130\nshow\nwait 40\nshow\nquit\n", NoHints);
+		Game game = Play(Level1 + Strike + "wait 95\nshow\nwait 130\nshow\nwait 40\nshow\ntap 164 481\nwait 30\nshow\nquit\n", NoHints);
 		float[] pin = At(game.Show(0), "bottle");
 		Assert.True((int)pin[0] != -1 && (int)pin[1] != 0 && (int)pin[2] != 0);
 		Assert.False(Has(game.Show(1), "object bottle"));
@@ -34,8 +34,17 @@ public class PlayTests
 		Assert.True(Has(win, "gui button score") && Has(win, "gui button addscore"));
 		Assert.True(Has(win, "gui texture math/3 (178, 518"));
 		Assert.Contains("sound music/win", win);
+		Assert.DoesNotContain("sound music/opengame", win);
+		// A replay while the jingle plays ends it and starts the level music again.
+		Assert.Equal(new[] { "sound music/opengame" }, game.Show(3).Where(l => l.StartsWith("sound")));
 		Assert.Equal("1", game.Prefs[GameMenu.save_name_maxStagenum]);
 		Assert.Equal("3", game.Prefs[GameMenu.save_name_starNumPerStage + 0]);
+
+		// Level 3: a ball pushed straight up the lane hits the middle pin head on, which flies off
+		// along its own x and is down all the same.
+		game = Play(LevelSelect + "tap 250 250\nwait 5\nswipe 240 667 240 600\n" + Judged + "show\n", NoHints, GameMenu.save_name_maxStagenum + "=2");
+		Assert.Equal(new[] { 1.8f, 0, 1.8f }, At(game.Show(0), "bottle"));
+		Assert.Equal(1, Count(game.Show(0), "object bottle"));
 	}
 
 	[Fact]
@@ -133,11 +142,11 @@ public class PlayTests
 	public void HitSoundsFollowThePinsDownBeforeTheHit()
 	{
 		string hit = Strike + "wait 90\nshow\nwait 180\n", replay = "tap 164 481\nwait 30\n";
-		Game game = Play(Level1 + hit + replay + hit + replay + Miss + Judged + hit, NoHints);
+		Game game = Play(Level1 + hit + replay + hit + replay + Miss + Judged + hit + replay + Miss + Judged + Miss + Judged + hit, NoHints);
 		// The first pin of the game; then a pin after one down; then, on a second throw, a new pin
-		// after two down.
-		string[] expected = { "sayest", "plural", "plural" };
-		for (int n = 0; n < 3; n++)
+		// after two down; then, on the last throw, one after three down.
+		string[] expected = { "sayest", "plural", "plural", "plural" };
+		for (int n = 0; n < 4; n++)
 		{
 			string[] shown = game.Show(n);
 			Assert.Contains("sound music/" + expected[n], shown);

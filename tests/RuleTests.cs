@@ -58,17 +58,17 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void APinIsDownOnlyWhenAllThreeAxesLeaveTheirWholeNumbersOrAMineWent()
+	public void APinIsDownWhenOneAxisLeavesItsWholeNumberOrAMineWent()
 	{
 		AddScene scene = new GameObject("scene").AddComponent<AddScene>();
 		AddScene.m_list_bowing.Clear();
 		bolletcollider.m_b_collider_delete_land = false;
 		int before = bolletcollider.m_i_collider_bowling_count;
 		Bowing pin = Pin(new Vector3(0.5f, 0.5f, 0.5f)), other = Pin(new Vector3(2.5f, 0, 0));
-		pin.goo.transform.position = new Vector3(1.5f, 1.5f, 0.5f);
+		pin.goo.transform.position = new Vector3(0.9f, 0.9f, 0.1f);
 		scene.check_bowing_fall();
 		Assert.False(pin.isHit);
-		pin.goo.transform.position = new Vector3(1.5f, 1.5f, -1.5f);
+		pin.goo.transform.position = new Vector3(0.9f, 0.9f, 1.5f);
 		scene.check_bowing_fall();
 		Assert.True(pin.isHit);
 		Assert.False(other.isHit);
@@ -80,6 +80,17 @@ public class RuleTests
 		Assert.Equal(before + 2, bolletcollider.m_i_collider_bowling_count);
 		for (int i = 0; i < 126; i++) Host.Frame(0.02f, null, KeyCode.None);
 		Assert.False(pin.goo);
+	}
+
+	[Fact]
+	public void ALevelPageDraggedPastItsPlaceOnAWideScreenSettlesThere()
+	{
+		Program.Start();
+		Screen.SetResolution(1080, 1920, false);
+		// The drag moves the pages by device pixels, here 900 of the 480 to the next page.
+		foreach (string line in new[] { "wait 2", "tap 560 1606", "wait 30", "swipe 1000 960 100 960", "wait 40", "swipe 1000 960 600 960", "wait 40" }) Program.Execute(line);
+		Assert.Equal(2, Program.Menu.selectStage_currentPage);
+		Assert.Equal(-960, Program.Menu.ScrollPosition.x);
 	}
 
 	static Bowing Pin(Vector3 at)

@@ -42,6 +42,10 @@ public class ShopTests
 		Assert.Equal(new[] { -1.8f, 0, 0.9f }, At(again, "bottle"));
 		Assert.Equal(3, Count(again, "gui button qiu1"));
 		Assert.True(Has(game.Show(3), "gui button mainstart"));
+
+		// Level 29: a retry sets out its five ice blocks afresh, with none left over from the fail.
+		game = Play(LevelSelect + NextPage + "tap 330 380\nwait 10\n" + Fail + "tap 193 487\nwait 30\nshow\n", NoHints, Unlocked(28));
+		Assert.Equal(5, game.Show(0).Count(l => l.Contains(" tag ice ")));
 	}
 
 	[Fact]
@@ -60,23 +64,30 @@ public class ShopTests
 		Assert.Equal(2, game.Output.Split('\n').Count(l => l == OfferWall));
 		Assert.True(Has(game.Show(4), "gui button mainstart"));
 
-		// With no mines left the tool bar opens the shop, whose return goes back to the level.
-		game = Play(Level1 + Mine + "show\n" + ShopReturn + "show\n", NoHints, GameMenu.save_name_landNum + "=0");
+		// With no mines left the tool bar, or the + beside it, opens the shop, whose return goes back
+		// to the level, where the broom still opens its picker.
+		game = Play(Level1 + Mine + "show\n" + ShopReturn + "show\ntap 469 158\nwait 3\nshow\n" + ShopReturn + Broom + "show\n", NoHints, GameMenu.save_name_landNum + "=0");
 		Assert.True(Has(game.Show(0), "gui texture shopping/main"));
 		Assert.True(Has(game.Show(1), "gui button pause"));
+		Assert.True(Has(game.Show(2), "gui texture shopping/main"));
+		Assert.False(Has(game.Show(3), "gui texture shopping/main"));
+		Assert.True(Has(game.Show(3), "gui button ice "));
 	}
 
 	[Fact]
 	public void AGateLevelWonWithTooFewStarsCanBeUnlockedForCoins()
 	{
-		string gate = LevelSelect + "tap 410 640\nwait 5\n" + Mine + Straight + "wait 300\n" + NextLevel;
-		Game game = Play(gate + "show\ntap 321 492\nwait 30\nshow\nquit\n", Stars(19, 0).Concat(new[] { NoHints, Unlocked(19) }).ToArray());
+		string won = LevelSelect + "tap 410 640\nwait 5\n" + Mine + Straight + "wait 300\n", gate = won + NextLevel;
+		// Won with 3 stars, then replayed and won with 2 (a ball, then a mine): the 3 are kept.
+		Game game = Play(won + "tap 164 481\nwait 30\n" + Straight + "wait 300\n" + Mine + Strike + "wait 300\n" + NextLevel + "show\ntap 321 492\nwait 30\nshow\nquit\n",
+			Stars(19, 0).Concat(new[] { NoHints, Unlocked(19) }).ToArray());
 		string[] locked = game.Show(0);
 		Assert.True(Has(locked, "gui texture level_clear_lock/1"));
 		Assert.True(Has(locked, "gui texture level_clear_lock/003 (319, 405"));
 		Assert.True(Has(game.Show(1), "object 0 tag ice"));
 		Assert.Equal("20", game.Prefs[GameMenu.save_name_maxStagenum]);
 		Assert.Equal("50", game.Prefs[GameMenu.save_name_mCoin]);
+		Assert.Equal("3", game.Prefs[GameMenu.save_name_starNumPerStage + 19]);
 
 		File.WriteAllLines(game.PrefsFile, File.ReadAllLines(game.PrefsFile).Select(l => l.StartsWith("int\t" + Unlocked(20).Replace("=", "\t")) ? "int\t" + Unlocked(19).Replace("=", "\t") : l));
 		game.Again(gate + "tap 321 492\nwait 30\nshow\ntap 390 339\nwait 30\nshow\n");

@@ -31,7 +31,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		internal static Touch[] current = new Touch[0];
-		internal static KeyCode key;
+		internal static KeyCode key, lastKey;
 		public static bool multiTouchEnabled { get; set; }
 		public static int touchCount { get { return current.Length; } }
 		public static Touch[] touches { get { return (Touch[])current.Clone(); } }
@@ -40,7 +40,8 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int button) { return button == 0 && touchCount > 0 && current[0].phase == TouchPhase.Began; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && touchCount > 0 && current[0].phase == TouchPhase.Ended; }
 		public static bool GetMouseButton(int button) { return button == 0 && touchCount > 0 && current[0].phase != TouchPhase.Ended; }
-		public static bool GetKey(KeyCode k) { return k != KeyCode.None && key == k; }
+		/// <summary>True in the frame the key goes down, not while it is held.</summary>
+		public static bool GetKeyDown(KeyCode k) { return k != KeyCode.None && key == k && lastKey != k; }
 	}
 
 	public static class Screen
