@@ -217,9 +217,3 @@ namespace UnityEngine
 
 	public class WaitForFixedUpdate { }
 }
-
-namespace UnityEngine.Assertions
-{
-	// The scripts import this namespace and use nothing from it.
-	internal static class Unused { }
-}
