@@ -58,8 +58,8 @@ public class AddScene : MonoBehaviour
     /// </summary>
     public static int m_i_blue = 1;
     public static int m_i_yellow = 2;
-    public static int m_i_radom = 3;
-    public static int m_i_radom_count = 4;
+    public static int m_i_purple = 3;
+    public static int m_i_screen_count = 4;
 
     public enum m_E_add_Screen
     {

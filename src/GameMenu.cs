@@ -461,7 +461,7 @@ public class GameMenu : MonoBehaviour {
 						////顏色場景
 						GUI.Button( new Rect(408f,110f,59f,61f),string.Empty,"yellow_land");
 					}
-					else if(m_i_change_screen==AddScene.m_i_radom)
+					else if(m_i_change_screen==AddScene.m_i_purple)
 					{
 						////顏色場景
 						GUI.Button( new Rect(408f,110f,59f,61f),string.Empty,"purple_land");
@@ -676,7 +676,7 @@ public class GameMenu : MonoBehaviour {
 			////顏色場景
 			land_level_change("yellow_land");
 		}
-		else if(m_i_change_screen==AddScene.m_i_radom)
+		else if(m_i_change_screen==AddScene.m_i_purple)
 		{
 			////顏色場景
 			land_level_change("purple_land");
@@ -825,13 +825,13 @@ public class GameMenu : MonoBehaviour {
 		
 		if(GUI.Button( new Rect(m_f_move_left,425,61f,43f),string.Empty,"screenleft"))
 		{
-			// Stepping left from 0 wraps to m_i_radom_count - 1. For example, with a count of 4 it
+			// Stepping left from 0 wraps to m_i_screen_count - 1. For example, with a count of 4 it
 			// goes 0 → 3 → 2 → 1 → 0.
 			if(m_i_change_screen<=0)
 			{
-				m_i_change_screen=AddScene.m_i_radom_count;
+				m_i_change_screen=AddScene.m_i_screen_count;
 			}
-			if(m_i_change_screen > 0 && m_i_change_screen<=AddScene.m_i_radom_count)
+			if(m_i_change_screen > 0 && m_i_change_screen<=AddScene.m_i_screen_count)
 			{
 				m_i_change_screen-=1;
 			}
@@ -846,9 +846,9 @@ public class GameMenu : MonoBehaviour {
 		}
 		if(GUI.Button( new Rect(m_f_move_right,425,61f,43f),string.Empty,"screenright"))
 		{
-			// Stepping right wraps to 0 when it reaches AddScene.m_i_radom_count.
+			// Stepping right wraps to 0 when it reaches AddScene.m_i_screen_count.
 			m_i_change_screen+=1;
-			if(m_i_change_screen>=AddScene.m_i_radom_count)
+			if(m_i_change_screen>=AddScene.m_i_screen_count)
 			{
 				m_i_change_screen=0;
 			}
@@ -1926,7 +1926,7 @@ public class GameMenu : MonoBehaviour {
 		{
 			m_s_type_ball="qiu3";
 		}
-		else if(m_i_change_screen==AddScene.m_i_radom)
+		else if(m_i_change_screen==AddScene.m_i_purple)
 		{
 			m_s_type_ball="qiu4";
 		}
