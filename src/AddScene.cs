@@ -290,13 +290,13 @@ public class AddScene : MonoBehaviour
                         for (int i = 0; i < ice_bowling_go.Length; i++)
                         {
                             GameObject go = Instantiate(m_g_bottle, ice_bowling_go[i].transform.position, Quaternion.identity) as GameObject;
-                            Bowing bling = new Bowing();
-                            bling.goo = go;
-                            bling.isHit = false;
-                            bling.m_bowling_x = (int)go.transform.position.x;
-                            bling.m_bowling_y = (int)go.transform.position.y;
-                            bling.m_bowling_z = (int)go.transform.position.z;
-                            m_list_bowing.Add(bling);
+                            Bowing bowling = new Bowing();
+                            bowling.m_bowling_object = go;
+                            bowling.isHit = false;
+                            bowling.m_bowling_x = (int)go.transform.position.x;
+                            bowling.m_bowling_y = (int)go.transform.position.y;
+                            bowling.m_bowling_z = (int)go.transform.position.z;
+                            m_list_bowing.Add(bowling);
                             DestroyImmediate(ice_bowling_go[i]);
                         }
                         for (int i = 0; i < m_list_game.Length; i++)
@@ -756,15 +756,15 @@ public class AddScene : MonoBehaviour
         for (int i = 0; i < m_list_bowing.Count; i++)
         {
             Bowing bw = m_list_bowing[i];
-            if (bw.goo)
+            if (bw.m_bowling_object)
             {
                 if (!bw.isHit)
                 {
-                    if (bolletcollider.m_b_collider_delete_land || (bw.m_bowling_x != (int)bw.goo.transform.position.x || bw.m_bowling_y != (int)bw.goo.transform.position.y || bw.m_bowling_z != (int)bw.goo.transform.position.z))
+                    if (bolletcollider.m_b_collider_delete_land || (bw.m_bowling_x != (int)bw.m_bowling_object.transform.position.x || bw.m_bowling_y != (int)bw.m_bowling_object.transform.position.y || bw.m_bowling_z != (int)bw.m_bowling_object.transform.position.z))
                     {
                         bolletcollider.m_ball_All_Score_count += 1;
                         bolletcollider.m_i_collider_bowling_count += 1;
-                        Destroy(bw.goo, 2.5f);
+                        Destroy(bw.m_bowling_object, 2.5f);
                         bw.isHit = true;
                     }
                 }
@@ -835,13 +835,13 @@ public class AddScene : MonoBehaviour
                     if (m_list_game_position[i] != v3Zero)
                     {
                         GameObject go = Instantiate(m_g_change_bowling, m_list_game_position[i], Quaternion.identity) as GameObject;
-                        Bowing bling = new Bowing();
-                        bling.goo = go;
-                        bling.isHit = false;
-                        bling.m_bowling_x = (int)go.transform.position.x;
-                        bling.m_bowling_y = (int)go.transform.position.y;
-                        bling.m_bowling_z = (int)go.transform.position.z;
-                        m_list_bowing.Add(bling);
+                        Bowing bowling = new Bowing();
+                        bowling.m_bowling_object = go;
+                        bowling.isHit = false;
+                        bowling.m_bowling_x = (int)go.transform.position.x;
+                        bowling.m_bowling_y = (int)go.transform.position.y;
+                        bowling.m_bowling_z = (int)go.transform.position.z;
+                        m_list_bowing.Add(bowling);
                         m_list_game_position[i] = v3Zero;
                         DestroyImmediate(m_list_game[i]);
                     }
@@ -1284,13 +1284,13 @@ public class AddScene : MonoBehaviour
         m_g_Save_ice = Instantiate(obj, new Vector3(m_vector_x, 0, m_vector_y), Quaternion.identity) as GameObject;
         if (type == 0)
         {
-            Bowing bling = new Bowing();
-            bling.isHit = false;
-            bling.goo = m_g_Save_ice;
-            bling.m_bowling_x = (int)m_g_Save_ice.transform.position.x;
-            bling.m_bowling_y = (int)m_g_Save_ice.transform.position.y;
-            bling.m_bowling_z = (int)m_g_Save_ice.transform.position.z;
-            m_list_bowing.Add(bling);
+            Bowing bowling = new Bowing();
+            bowling.isHit = false;
+            bowling.m_bowling_object = m_g_Save_ice;
+            bowling.m_bowling_x = (int)m_g_Save_ice.transform.position.x;
+            bowling.m_bowling_y = (int)m_g_Save_ice.transform.position.y;
+            bowling.m_bowling_z = (int)m_g_Save_ice.transform.position.z;
+            m_list_bowing.Add(bowling);
         }
         else if (type == 1)
         {
@@ -1343,13 +1343,13 @@ public class AddScene : MonoBehaviour
             for (int i = 0; i < ice_bowling_go.Length; i++)
             {
                 GameObject go = Instantiate(m_g_bottle, ice_bowling_go[i].transform.position, Quaternion.identity) as GameObject;
-                Bowing bling = new Bowing();
-                bling.goo = go;
-                bling.isHit = false;
-                bling.m_bowling_x = (int)go.transform.position.x;
-                bling.m_bowling_y = (int)go.transform.position.y;
-                bling.m_bowling_z = (int)go.transform.position.z;
-                m_list_bowing.Add(bling);
+                Bowing bowling = new Bowing();
+                bowling.m_bowling_object = go;
+                bowling.isHit = false;
+                bowling.m_bowling_x = (int)go.transform.position.x;
+                bowling.m_bowling_y = (int)go.transform.position.y;
+                bowling.m_bowling_z = (int)go.transform.position.z;
+                m_list_bowing.Add(bowling);
                 DestroyImmediate(ice_bowling_go[i]);
             }
             bolletcollider.m_b_collider_delete_land = false;

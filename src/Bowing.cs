@@ -13,7 +13,7 @@ public class Bowing
 	
 	public int m_bowling_z;
 
-	public GameObject goo;
+	public GameObject m_bowling_object;
 
 	void Start ()
 	{

@@ -65,10 +65,10 @@ public class RuleTests
 		bolletcollider.m_b_collider_delete_land = false;
 		int before = bolletcollider.m_i_collider_bowling_count;
 		Bowing pin = Pin(new Vector3(0.5f, 0.5f, 0.5f)), other = Pin(new Vector3(2.5f, 0, 0));
-		pin.goo.transform.position = new Vector3(0.9f, 0.9f, 0.1f);
+		pin.m_bowling_object.transform.position = new Vector3(0.9f, 0.9f, 0.1f);
 		scene.check_bowing_fall();
 		Assert.False(pin.isHit);
-		pin.goo.transform.position = new Vector3(0.9f, 0.9f, 1.5f);
+		pin.m_bowling_object.transform.position = new Vector3(0.9f, 0.9f, 1.5f);
 		scene.check_bowing_fall();
 		Assert.True(pin.isHit);
 		Assert.False(other.isHit);
@@ -79,7 +79,7 @@ public class RuleTests
 		Assert.True(other.isHit);
 		Assert.Equal(before + 2, bolletcollider.m_i_collider_bowling_count);
 		for (int i = 0; i < 126; i++) Host.Frame(0.02f, null, KeyCode.None);
-		Assert.False(pin.goo);
+		Assert.False(pin.m_bowling_object);
 	}
 
 	[Fact]
@@ -97,7 +97,7 @@ public class RuleTests
 	{
 		GameObject g = new GameObject("pin");
 		g.transform.position = at;
-		Bowing b = new Bowing { goo = g, m_bowling_x = (int)at.x, m_bowling_y = (int)at.y, m_bowling_z = (int)at.z };
+		Bowing b = new Bowing { m_bowling_object = g, m_bowling_x = (int)at.x, m_bowling_y = (int)at.y, m_bowling_z = (int)at.z };
 		AddScene.m_list_bowing.Add(b);
 		return b;
 	}
