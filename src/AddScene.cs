@@ -6,15 +6,15 @@ using System.Collections.Generic;
 
 public class AddScene : MonoBehaviour
 {
-    private const float m_const_CAP = 0.9f;
+    private const float m_const_grid_space = 0.9f;
     //障碍物控制量
     private GameObject[] go_ice;
     private float m_f_Set_Game_Time;
-    private GameObject m_g_Save_ice;
+    private GameObject m_g_Save_object;
     public GameObject[] m_g_go_ice_1;
     public GameObject m_g_bottle;
     private GameObject m_g_ice;
-    private GameObject m_g_obcstacle;
+    private GameObject m_g_obstacle;
     /// <summary>
     /// Ice slot table indexed by ice number, filled in BearX_Y and nulled on full conversion. Its
     /// size of 10 caps ice per level.
@@ -28,7 +28,7 @@ public class AddScene : MonoBehaviour
     public static List<Bowing> m_list_bowing = new List<Bowing>();
 
     public static bool m_b_add_ice;
-    private const float m_constchange_data = -4f;
+    private const float m_const_grid_offset = -4f;
     public static Vector3 m_v3_ice_addscene_position;
     public static int m_i_next_level;
     private int m_position_x;
@@ -39,7 +39,7 @@ public class AddScene : MonoBehaviour
 
     //储存冰块的出现位置
     public static Vector3 m_v3_ice_pos;
-    private SaveExcelData m_show_ball;
+    private SaveExcelData m_level_data;
 
 
     public enum m_E_Select_Screen
@@ -150,7 +150,7 @@ public class AddScene : MonoBehaviour
     /// </summary>
     void Start()
     {
-        m_show_ball = new SaveExcelData();
+        m_level_data = new SaveExcelData();
         m_b_add_ice = false;
         m_f_Set_Game_Time = 0;
 
@@ -162,7 +162,7 @@ public class AddScene : MonoBehaviour
 
         m_g_bottle = Resources.Load("bottle", typeof(GameObject)) as GameObject;
         m_g_ice = Resources.Load("ice", typeof(GameObject)) as GameObject;
-        m_g_obcstacle = Resources.Load("hinder", typeof(GameObject)) as GameObject;
+        m_g_obstacle = Resources.Load("hinder", typeof(GameObject)) as GameObject;
         m_g_change_bowling = Resources.Load("change_bowling", typeof(GameObject)) as GameObject;
         //加载四种颜色的球
         m_object_grey_ball_1 = Resources.Load("greyball", typeof(GameObject)) as GameObject;
@@ -326,7 +326,7 @@ public class AddScene : MonoBehaviour
                 if (GameMenu.m_E_Menu == GameMenu.m_E_Game_Menu_State.game_normal)
                 {
                     Every_updata_Delete_land_show_win_menu();
-                    Game_delete_ice_laod_ball();
+                    Game_delete_ice_load_ball();
                     Game_delete_ice_load_ball_Hinder();
 
                     Screen_All_bowling_count();
@@ -820,8 +820,8 @@ public class AddScene : MonoBehaviour
             }
         }
     }
-    //Game_delete_ice_laod_ball
-    public void Game_delete_ice_laod_ball()
+    //Game_delete_ice_load_ball
+    public void Game_delete_ice_load_ball()
     {
         // Converts only the ice slots whose stored position is not v3Zero. Each one becomes a
         // tracked pin, and its slot is reset to v3Zero so it converts only once.
@@ -1078,13 +1078,13 @@ public class AddScene : MonoBehaviour
             DestroyImmediate(m_delete_ball_4);
         }
         m_b_delete_ball = true;
-        m_show_ball.Clear_list();
+        m_level_data.Clear_list();
     }
 
     //返回本关卡
     public void Return_Game()
     {
-        m_show_ball.Clear_list();
+        m_level_data.Clear_list();
         deleteAllBottle();
         // Both branches end up reparsing the selected level, since the two indexes are equal in
         // the first branch.
@@ -1101,7 +1101,7 @@ public class AddScene : MonoBehaviour
     public void Game_Next_To_level(int level)
     {
         //清空表格解析板块
-        m_show_ball.Clear_list();
+        m_level_data.Clear_list();
         //删除场景全部保龄球
         deleteAllBottle();
         Set_AnalyzeExce_data(level);
@@ -1113,12 +1113,12 @@ public class AddScene : MonoBehaviour
 
         // The parse and the split run inside try, and a failure there is only logged. Whatever
         // characters were already appended are still placed.
-        if (level_index <= m_show_ball.level.Length)
+        if (level_index <= m_level_data.level.Length)
         {
             try
             {
                 //从第一个板块数据开始储存,需要反悔的储存下一关的list隔子把所有数据抓取到一个数组里面
-                string[] level_index_list = m_show_ball.level[level_index].Split('/');
+                string[] level_index_list = m_level_data.level[level_index].Split('/');
                 foreach (String str_level in level_index_list)
                 {
                     char[] str = str_level.ToCharArray();
@@ -1126,7 +1126,7 @@ public class AddScene : MonoBehaviour
                     {
 
                         //当初在储存数据时候从后面储存，但是解析的时候是从前面储存
-                        m_show_ball.m_list_Game_Excel_data.Add(c);
+                        m_level_data.m_list_Game_Excel_data.Add(c);
                     }
 
                 }
@@ -1137,31 +1137,31 @@ public class AddScene : MonoBehaviour
             }
 
             //解析数据
-            if (m_show_ball.m_list_Game_Excel_data != null)
+            if (m_level_data.m_list_Game_Excel_data != null)
             {
 
                 //清除上一次的记录储存保龄球摆放数量的变量
                 SaveExcelData.m_list_Ball_Count = 0;
                 SaveExcelData.m_list_Ice_Count = 0;
-                for (int i = 0; i < m_show_ball.m_list_Game_Excel_data.Count; i++)
+                for (int i = 0; i < m_level_data.m_list_Game_Excel_data.Count; i++)
                 {
-                    if (m_show_ball.m_list_Game_Excel_data[i] == 'B')
+                    if (m_level_data.m_list_Game_Excel_data[i] == 'B')
                     {
                         //存放保龄球的数量
                         SaveExcelData.m_list_Ball_Count++;
                     }
-                    if (m_show_ball.m_list_Game_Excel_data[i] == 'I')
+                    if (m_level_data.m_list_Game_Excel_data[i] == 'I')
                     {
                         //存放冰块的数量
                         SaveExcelData.m_list_Ice_Count++;
                     }
                     //判断保龄球和障碍物还有冰块的数据 
-                    if (m_show_ball.m_list_Game_Excel_data[i] == 'B' || m_show_ball.m_list_Game_Excel_data[i] == 'Z' || m_show_ball.m_list_Game_Excel_data[i] == 'I')
+                    if (m_level_data.m_list_Game_Excel_data[i] == 'B' || m_level_data.m_list_Game_Excel_data[i] == 'Z' || m_level_data.m_list_Game_Excel_data[i] == 'I')
                     {
                         //判断出Y轴的位置
-                        if (m_show_ball.m_list_Game_Excel_data[i + m_show_ball.into2] == 'Y')
+                        if (m_level_data.m_list_Game_Excel_data[i + m_level_data.into2] == 'Y')
                         {
-                            switch (m_show_ball.m_list_Game_Excel_data[i + m_show_ball.into3])
+                            switch (m_level_data.m_list_Game_Excel_data[i + m_level_data.into3])
                             {
                                 case '1':
                                     SetY(1);
@@ -1187,9 +1187,9 @@ public class AddScene : MonoBehaviour
                             }
                         }
                         //判断出X轴的位置
-                        if (m_show_ball.m_list_Game_Excel_data[i + m_show_ball.into5] == 'X')
+                        if (m_level_data.m_list_Game_Excel_data[i + m_level_data.into5] == 'X')
                         {
-                            switch (m_show_ball.m_list_Game_Excel_data[i + m_show_ball.into6])
+                            switch (m_level_data.m_list_Game_Excel_data[i + m_level_data.into6])
                             {
                                 case '1':
                                     SetX(1);
@@ -1215,7 +1215,7 @@ public class AddScene : MonoBehaviour
                             }
                         }
 
-                        if (m_show_ball.m_list_Game_Excel_data[i] == 'B')
+                        if (m_level_data.m_list_Game_Excel_data[i] == 'B')
                         {
                             if (m_g_bottle != null)
                             {
@@ -1226,7 +1226,7 @@ public class AddScene : MonoBehaviour
                         }
 
 
-                        if (m_show_ball.m_list_Game_Excel_data[i] == 'I')
+                        if (m_level_data.m_list_Game_Excel_data[i] == 'I')
                         {
                             // Ice in the level clears the pending ball-from-ice request.
                             JudgeGame.m_b_Ice_change_bowling = false;
@@ -1237,11 +1237,11 @@ public class AddScene : MonoBehaviour
                         }
 
 
-                        if (m_show_ball.m_list_Game_Excel_data[i] == 'Z')
+                        if (m_level_data.m_list_Game_Excel_data[i] == 'Z')
                         {
-                            if (m_g_obcstacle != null)
+                            if (m_g_obstacle != null)
                             {
-                                Obcstacle_BearX_Y(m_g_obcstacle);
+                                Obstacle_BearX_Y(m_g_obstacle);
                             }
 
                         }
@@ -1278,44 +1278,44 @@ public class AddScene : MonoBehaviour
     public GameObject BearX_Y(GameObject obj, int type)
     {
         //计算出偏移量
-        float m_vector_x = (m_constchange_data + GetX()) * m_const_CAP;
-        float m_vector_y = (m_constchange_data + GetY()) * m_const_CAP;
+        float m_vector_x = (m_const_grid_offset + GetX()) * m_const_grid_space;
+        float m_vector_y = (m_const_grid_offset + GetY()) * m_const_grid_space;
         //计算出所在的位置加载物体到相对位置
-        m_g_Save_ice = Instantiate(obj, new Vector3(m_vector_x, 0, m_vector_y), Quaternion.identity) as GameObject;
+        m_g_Save_object = Instantiate(obj, new Vector3(m_vector_x, 0, m_vector_y), Quaternion.identity) as GameObject;
         if (type == 0)
         {
             Bowing bowling = new Bowing();
             bowling.isHit = false;
-            bowling.m_bowling_object = m_g_Save_ice;
-            bowling.m_bowling_x = (int)m_g_Save_ice.transform.position.x;
-            bowling.m_bowling_y = (int)m_g_Save_ice.transform.position.y;
-            bowling.m_bowling_z = (int)m_g_Save_ice.transform.position.z;
+            bowling.m_bowling_object = m_g_Save_object;
+            bowling.m_bowling_x = (int)m_g_Save_object.transform.position.x;
+            bowling.m_bowling_y = (int)m_g_Save_object.transform.position.y;
+            bowling.m_bowling_z = (int)m_g_Save_object.transform.position.z;
             m_list_bowing.Add(bowling);
         }
         else if (type == 1)
         {
             // The ice object's name is its slot index, so m_list_game[k] and
             // m_list_game_position[k] refer to the same block. The slot starts at v3Zero, and
-            // Game_delete_ice_laod_ball treats that value as empty.
-            m_g_Save_ice.name = "" + (m_list_game_position.Count);
+            // Game_delete_ice_load_ball treats that value as empty.
+            m_g_Save_object.name = "" + (m_list_game_position.Count);
             // m_list_game has 10 entries, so a level can place at most 10 ice blocks between
             // clears of m_list_game_position.
-            m_list_game[m_list_game_position.Count] = m_g_Save_ice;
+            m_list_game[m_list_game_position.Count] = m_g_Save_object;
             m_list_game_position.Add(v3Zero);
         }
-        return m_g_Save_ice;
+        return m_g_Save_object;
     }
 
     /// <summary>
     /// Obstacles use the same grid mapping as BearX_Y but sit 1.1 further back on z. Row 4 gives z
     /// = -1.1 instead of 0. They are not tracked in any list and are removed only by tag.
     /// </summary>
-    public void Obcstacle_BearX_Y(GameObject obj)
+    public void Obstacle_BearX_Y(GameObject obj)
     {
         //计算出偏移量
-        float m_vector_x = (m_constchange_data + GetX()) * m_const_CAP;
+        float m_vector_x = (m_const_grid_offset + GetX()) * m_const_grid_space;
         // Example: Y=1 gives (-4 + 1) * 0.9 - 1.1 = -3.8.
-        float m_vector_y = (m_constchange_data + GetY()) * m_const_CAP - 1.1f;
+        float m_vector_y = (m_const_grid_offset + GetY()) * m_const_grid_space - 1.1f;
 
         //计算出所在的位置加载物体到相对位置
         Instantiate(obj, new Vector3(m_vector_x, 0, m_vector_y), Quaternion.identity);
