@@ -247,7 +247,7 @@ public class AddScene : MonoBehaviour
                         Add_ball();
                         // Every restart, next level or current-level load resets the throw budget
                         // to 3 balls.
-                        UseBallCount.m_i_ball_use_count = 3;
+                        UseBallCount.m_i_ball_left_count = 3;
                         JudgeGame_win_fail.m_b_Win_fail_land_ball = false;
                         // Hinders, ice, the ball and pins are removed before the level string is
                         // parsed again. Without this, objects from the previous layout would remain.
@@ -258,7 +258,7 @@ public class AddScene : MonoBehaviour
                         Delete_All_hinder();
                         Add_ball();
                         Return_Game();
-                        UseBallCount.m_i_ball_use_count = 3;
+                        UseBallCount.m_i_ball_left_count = 3;
                         JudgeGame_win_fail.m_b_Win_fail_land_ball = false;
                         GameMenu.m_E_Menu = GameMenu.m_E_Game_Menu_State.game_normal;
                         break;
@@ -266,14 +266,14 @@ public class AddScene : MonoBehaviour
                         Delete_All_hinder();
                         Add_ball();
                         Game_Next_To_level(recordlevel.m_i_record_Select_level);
-                        UseBallCount.m_i_ball_use_count = 3;
+                        UseBallCount.m_i_ball_left_count = 3;
                         Addscore.m_b_add_star_score = true;
                         JudgeGame_win_fail.m_b_Win_fail_land_ball = false;
                         GameMenu.m_E_Menu = GameMenu.m_E_Game_Menu_State.game_normal;
                         break;
                     case GameMenu.m_E_Game_Menu_State.game_current_level:
                         Add_ball();
-                        UseBallCount.m_i_ball_use_count = 3;
+                        UseBallCount.m_i_ball_left_count = 3;
                         Game_Next_To_level(recordlevel.m_i_record_Select_level);
                         GameMenu.m_E_Menu = GameMenu.m_E_Game_Menu_State.game_normal;
                         break;
@@ -370,7 +370,7 @@ public class AddScene : MonoBehaviour
                                     // Stars earned equal the balls still unused plus one, so a
                                     // clear with 2 balls left scores 3. The stored best for the
                                     // level is only ever raised, never lowered.
-                                    JudgeGame.m_i_Record_ball_change_star_count = UseBallCount.m_i_ball_use_count + 1;
+                                    JudgeGame.m_i_Record_ball_change_star_count = UseBallCount.m_i_ball_left_count + 1;
                                     if (JudgeGame.m_i_Record_ball_change_star_count > recordlevel.m_i_Array_level_star[recordlevel.m_i_record_Select_level])
                                     {
                                         recordlevel.m_i_Array_level_star[recordlevel.m_i_record_Select_level] = JudgeGame.m_i_Record_ball_change_star_count;
@@ -489,7 +489,7 @@ public class AddScene : MonoBehaviour
                             {
                                 // A loss is decided only once the ball counter reaches zero or
                                 // below. Before that, the branches below prepare the next throw.
-                                if (UseBallCount.m_i_ball_use_count <= 0)
+                                if (UseBallCount.m_i_ball_left_count <= 0)
                                 {
                                     if (GameMenu.m_E_Menu != GameMenu.m_E_Game_Menu_State.fail_menu)
                                     {
@@ -573,7 +573,7 @@ public class AddScene : MonoBehaviour
                             if (GameMenu.m_E_Menu != GameMenu.m_E_Game_Menu_State.win_menu)
                             {
                                 Addscore.m_i_all_score = 0;//记得要清零
-                                JudgeGame.m_i_Record_ball_change_star_count = UseBallCount.m_i_ball_use_count + 1;
+                                JudgeGame.m_i_Record_ball_change_star_count = UseBallCount.m_i_ball_left_count + 1;
                                 if (JudgeGame.m_i_Record_ball_change_star_count > recordlevel.m_i_Array_level_star[recordlevel.m_i_record_Select_level])
                                 {
                                     recordlevel.m_i_Array_level_star[recordlevel.m_i_record_Select_level] = JudgeGame.m_i_Record_ball_change_star_count;

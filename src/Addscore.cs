@@ -31,13 +31,13 @@ public class Addscore {
 		// to true, so later calls return the stored value unchanged.
 		if(m_b_break){
 			m_i_all_score += bolletcollider.Get_bowling_collider_count();
-			// One ball used earns a 10-point bonus and two balls earn 30. For example, 10 pins
-			// with one ball and a starting total of 0 gives (10+10)*100 = 2000.
-			if (UseBallCount.m_i_ball_use_count == 1) {
+			// One ball left earns a 10-point bonus and two balls left earn 30. For example, 10
+			// pins with one ball left and a starting total of 0 gives (10+10)*100 = 2000.
+			if (UseBallCount.m_i_ball_left_count == 1) {
 				m_i_all_score += 10;
 			}
 			
-			if (UseBallCount.m_i_ball_use_count == 2) {
+			if (UseBallCount.m_i_ball_left_count == 2) {
 				m_i_all_score += 30;
 			}
 			m_i_all_score *= 100;

@@ -406,7 +406,7 @@ public class GameMenu : MonoBehaviour {
 				if(m_E_Menu==m_E_Game_Menu_State.game_normal)
 				{
 					Game_Tool();
-					show_ball(UseBallCount.m_i_ball_use_count,type_ball());
+					show_ball(UseBallCount.m_i_ball_left_count,type_ball());
 					
 				
 					// 0 and 1 show the first and second tutorial hints. Any other value shows
@@ -473,7 +473,7 @@ public class GameMenu : MonoBehaviour {
 					Show_Game_Sweep_count();
 					GUI.Button(new Rect(415f,246f,62f,83f),string.Empty,"amplifly");
 					
-					show_ball(UseBallCount.m_i_ball_use_count,type_ball());
+					show_ball(UseBallCount.m_i_ball_left_count,type_ball());
 				}
 				break;
 			case AddScene.Game_State.GameSelect:
@@ -1581,7 +1581,7 @@ public class GameMenu : MonoBehaviour {
 
 		GUI.DrawTexture(new Rect(28f,238f,451f,340f),m_T_success_background,ScaleMode.StretchToFill);
 		
-		show_space_star(UseBallCount.m_i_ball_use_count);
+		show_space_star(UseBallCount.m_i_ball_left_count);
 		//星星
 		GUI.Button(new Rect(215,310,65,68),string.Empty,"smile");
 		//分数
@@ -1630,7 +1630,7 @@ public class GameMenu : MonoBehaviour {
 		    
 		}
 		
-		show_star(UseBallCount.m_i_ball_use_count);
+		show_star(UseBallCount.m_i_ball_left_count);
 		//重玩
 		if(GUI.Button(new Rect(138,455,53,53),string.Empty,"wreturngame"))
 		{
@@ -1862,7 +1862,7 @@ public class GameMenu : MonoBehaviour {
 	//显示游戏中获得的几颗星
 	public void show_star(int count)
 	{
-		// count is the balls used or left as counted by UseBallCount. 0 already draws one star, 1
+		// count is the balls left as counted by UseBallCount. 0 already draws one star, 1
 		// draws two and 2 or more draws three.
 		if(count >=0)
 		{
@@ -2158,7 +2158,7 @@ public class GameMenu : MonoBehaviour {
 	//显示选择关卡的界面
 	public void select_level_clear_lock()
 	{
-		UseBallCount.m_i_ball_use_count=3;
+		UseBallCount.m_i_ball_left_count=3;
 		//保留星星
 		{
 		bool m_b_level_alpha=false;

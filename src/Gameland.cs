@@ -139,7 +139,7 @@ public class Gameland : MonoBehaviour {
 						//是否已经触碰板子
 						JudgeGame.m_b_Judge_hit_ball = true;
 						//土板子球的使用个数减1
-						UseBallCount.m_i_ball_use_count--;
+						UseBallCount.m_i_ball_left_count--;
 						//土板子的x轴为0
 						T_velocity.x = 0;
 						//土板子y轴为0
@@ -192,7 +192,7 @@ public class Gameland : MonoBehaviour {
 				// The enum makes the block count drop only once per launch even when this branch
 				// runs again.
 				if(ball.m_e_ball_less_count == ball.m_E_ball_less.enum_less){
-				UseBallCount.m_i_ball_use_count--;
+				UseBallCount.m_i_ball_left_count--;
 					ball.m_e_ball_less_count = ball.m_E_ball_less.enum_null;
 				}
 				T_velocity.x = 0;

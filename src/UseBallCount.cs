@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class UseBallCount {
 
-	// ball use count
-	public static int m_i_ball_use_count = 3;
+	// balls left to throw
+	public static int m_i_ball_left_count = 3;
 	// ice position
 	public static int m_i_ice_pos_count;
 	// ice_particle_count

@@ -186,7 +186,7 @@ public class ball : MonoBehaviour
 										// The enum gate makes the ball count drop once per throw
 										// even if release is handled again before the reset.
 										if (m_e_ball_less_count == m_E_ball_less.enum_less) {
-												UseBallCount.m_i_ball_use_count --;
+												UseBallCount.m_i_ball_left_count --;
 												m_e_ball_less_count = m_E_ball_less.enum_null;
 					
 										}
@@ -289,7 +289,7 @@ public class ball : MonoBehaviour
 								rigidbody.useGravity = true;
 								JudgeGame.m_b_Judge_hit_ball = true;
 								// Unlike the mouse path, this decrement has no enum gate.
-								UseBallCount.m_i_ball_use_count --;
+								UseBallCount.m_i_ball_left_count --;
 								velocity.x = 0f;
 								velocity.y = 0f;
 								velocity.z = Mathf.Clamp (velocity.z, 1, 100);

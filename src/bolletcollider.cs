@@ -122,12 +122,12 @@ public void hit_drop_ball(int count)
 
 			// Branches follow the balls left after the decrement at release: 2 means the first
 			// throw of 3.
-			if(UseBallCount.m_i_ball_use_count == 2)
+			if(UseBallCount.m_i_ball_left_count == 2)
 			{
 				m_i_hit_first_ball = bolletcollider.m_ball_All_Score_count;
 				hit_drop_ball(m_i_hit_first_ball);
 			}
-			if(UseBallCount.m_i_ball_use_count == 1)
+			if(UseBallCount.m_i_ball_left_count == 1)
 			{
 				m_i_hit_first_ball++;
 				m_i_hit_scend_ball = 0;
@@ -137,7 +137,7 @@ public void hit_drop_ball(int count)
 
 				hit_drop_ball(sum);
 			}
-			if(UseBallCount.m_i_ball_use_count == 0)
+			if(UseBallCount.m_i_ball_left_count == 0)
 			{
 				m_i_hit_first_ball++;
 				m_i_hit_scend_ball =0;

@@ -113,7 +113,7 @@ public class RuleTests
 			Addscore.m_i_all_score = 0;
 			Addscore.m_b_break = true;
 			bolletcollider.m_i_collider_bowling_count = 5;
-			UseBallCount.m_i_ball_use_count = ballsLeft[i];
+			UseBallCount.m_i_ball_left_count = ballsLeft[i];
 			Assert.Equal(expected[i], Addscore.Get_current_score());
 			Assert.Equal(3500, GameMenu.scorePerStage[0]);
 		}
