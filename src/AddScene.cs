@@ -177,7 +177,7 @@ public class AddScene : MonoBehaviour
         m_object_purple_land = Resources.Load("purpleland", typeof(GameObject)) as GameObject;
 
         // Copies the pin count as it stands at startup, before any level has been parsed.
-        m_i_record_Exce_ball_count = SaveExcelData.m_list_Ball_Count;
+        m_i_record_Exce_ball_count = SaveExcelData.m_i_Ball_Count;
         GameMenu.m_E_Menu = GameMenu.m_E_Game_Menu_State.next_level;
         m_i_land_count = 0;
         m_b_delete_ball = false;
@@ -346,7 +346,7 @@ public class AddScene : MonoBehaviour
                             // finish falling before they are counted.
                             m_f_Bowling_Set_Time += Time.deltaTime;
                             Int32 num = 3;
-                            if (SaveExcelData.m_list_Ball_Count >= 3)
+                            if (SaveExcelData.m_i_Ball_Count >= 3)
                             {
                                 num = 4;
                             }
@@ -362,7 +362,7 @@ public class AddScene : MonoBehaviour
                         // no balls remaining means a loss. Otherwise a new ball is served.
                         if (Game_win_fail.m_b_Time_play_ball_win_fail)
                         {
-                            if (bowling_count.m_i_Screec_land_bowling_count_win_or_fail == 0)//赢胜利
+                            if (bowling_count.m_i_Screen_land_bowling_count_win_or_fail == 0)//赢胜利
                             {
                                 if (GameMenu.m_E_Menu != GameMenu.m_E_Game_Menu_State.win_menu)
                                 {
@@ -470,7 +470,7 @@ public class AddScene : MonoBehaviour
 
                                     Addscore.m_b_add_star_score = true;
                                     GameMenu.m_b_Select_State = true;
-                                    JudgeGame_win_fail.m_i_jude_win_fali_no_add = false;
+                                    JudgeGame_win_fail.m_b_judge_win_fail_no_add = false;
                                     if (Gameland.m_g_land_object)
                                     {
                                         DestroyImmediate(Gameland.m_g_land_object);
@@ -485,7 +485,7 @@ public class AddScene : MonoBehaviour
                                 }
                             }
                             //失败判断
-                            else if (bowling_count.m_i_Screec_land_bowling_count_win_or_fail > 0)
+                            else if (bowling_count.m_i_Screen_land_bowling_count_win_or_fail > 0)
                             {
                                 // A loss is decided only once the ball counter reaches zero or
                                 // below. Before that, the branches below prepare the next throw.
@@ -568,7 +568,7 @@ public class AddScene : MonoBehaviour
 
 
 
-                        if (bowling_count.m_i_Screec_land_bowling_count_win_or_fail == 0)//赢胜利
+                        if (bowling_count.m_i_Screen_land_bowling_count_win_or_fail == 0)//赢胜利
                         {
                             if (GameMenu.m_E_Menu != GameMenu.m_E_Game_Menu_State.win_menu)
                             {
@@ -669,7 +669,7 @@ public class AddScene : MonoBehaviour
 
                                 Addscore.m_b_add_star_score = true;
                                 GameMenu.m_b_Select_State = true;
-                                JudgeGame_win_fail.m_i_jude_win_fali_no_add = false;
+                                JudgeGame_win_fail.m_b_judge_win_fail_no_add = false;
                                 if (Gameland.m_g_land_object)
                                 {
                                     DestroyImmediate(Gameland.m_g_land_object);
@@ -895,7 +895,7 @@ public class AddScene : MonoBehaviour
         //存放碎掉的保龄球
         GameObject[] bowling_go = GameObject.FindGameObjectsWithTag("bottle");
         GameObject[] ice_bowling_go = GameObject.FindGameObjectsWithTag("ice");
-        bowling_count.m_i_Screec_land_bowling_count_win_or_fail = bowling_go.Length + ice_bowling_go.Length;
+        bowling_count.m_i_Screen_land_bowling_count_win_or_fail = bowling_go.Length + ice_bowling_go.Length;
     }
 
     /// <summary>
@@ -1141,19 +1141,19 @@ public class AddScene : MonoBehaviour
             {
 
                 //清除上一次的记录储存保龄球摆放数量的变量
-                SaveExcelData.m_list_Ball_Count = 0;
-                SaveExcelData.m_list_Ice_Count = 0;
+                SaveExcelData.m_i_Ball_Count = 0;
+                SaveExcelData.m_i_Ice_Count = 0;
                 for (int i = 0; i < m_level_data.m_list_Game_Excel_data.Count; i++)
                 {
                     if (m_level_data.m_list_Game_Excel_data[i] == 'B')
                     {
                         //存放保龄球的数量
-                        SaveExcelData.m_list_Ball_Count++;
+                        SaveExcelData.m_i_Ball_Count++;
                     }
                     if (m_level_data.m_list_Game_Excel_data[i] == 'I')
                     {
                         //存放冰块的数量
-                        SaveExcelData.m_list_Ice_Count++;
+                        SaveExcelData.m_i_Ice_Count++;
                     }
                     //判断保龄球和障碍物还有冰块的数据 
                     if (m_level_data.m_list_Game_Excel_data[i] == 'B' || m_level_data.m_list_Game_Excel_data[i] == 'Z' || m_level_data.m_list_Game_Excel_data[i] == 'I')

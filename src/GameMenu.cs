@@ -319,7 +319,7 @@ public class GameMenu : MonoBehaviour {
 		//是否可以过关
 		m_b_though_level=false;
 		m_i_change_screen=0;
-		JudgeGame_win_fail.m_i_jude_win_fali_no_add=false;
+		JudgeGame_win_fail.m_b_judge_win_fail_no_add=false;
 		//初始化星星
 		recordlevel.m_i_Array_level_star = new int[65];
 		
@@ -1746,7 +1746,7 @@ public class GameMenu : MonoBehaviour {
 				m_f_Set_Game_Time =0;
 				play_audio.m_audio_win_music.Stop();
 				m_E_button_State=m_E_Game_Menu_button_State.button_null;
-				JudgeGame_win_fail.m_i_jude_win_fali_no_add=false;
+				JudgeGame_win_fail.m_b_judge_win_fail_no_add=false;
 				AddScene.m_Enum_State=AddScene.Game_State.MainMenu;
 				m_E_Menu=m_E_Game_Menu_State.main_normal;
 			}
@@ -1810,7 +1810,7 @@ public class GameMenu : MonoBehaviour {
 				play_audio.m_audio_fail_music.Stop();
 				AddScene.m_Enum_State=AddScene.Game_State.MainMenu;
 				m_E_Menu=m_E_Game_Menu_State.main_normal;
-				JudgeGame_win_fail.m_i_jude_win_fali_no_add=false;
+				JudgeGame_win_fail.m_b_judge_win_fail_no_add=false;
 				play_audio.m_e_audio=play_audio.m_E_audio_play.audio_select_music;
 				Camefollow.m_g_Camera_follow.transform.position=new Vector3(0f,0.7f,4);
 		}

@@ -7,7 +7,7 @@ public class JudgeGame_win_fail : MonoBehaviour {
 	public static int m_i_jude_record_Exce_ball_count;
 	private int m_collder_bowling;
 	//停止死循环，保证游戏输赢只循环一次
-	public static bool m_i_jude_win_fali_no_add;
+	public static bool m_b_judge_win_fail_no_add;
 	//是否处于一关的成功设置
 	public static bool m_b_jude_ball_scroll_space;
 	//获取土对象的z轴世界坐标
@@ -27,7 +27,7 @@ public class JudgeGame_win_fail : MonoBehaviour {
 		//获取土对象
 		m_g_v3_Object_position = Gameland.m_g_land_object;
 		//土板子关卡的得分
-		m_i_jude_record_Exce_ball_count = SaveExcelData.m_list_Ball_Count;
+		m_i_jude_record_Exce_ball_count = SaveExcelData.m_i_Ball_Count;
 			// Reaching z 26 or more counts as a win; this check runs every frame and sets nothing
 			// on failure.
 			if (m_g_v3_Object_position.transform.position.z >= 26){

@@ -7,9 +7,9 @@ using System.Collections.Generic;
 public class SaveExcelData {
 	public List<char> m_list_Game_Excel_data = new List<char>();
 	//保龄球本关共有圆瓶的个数
-	public static int m_list_Ball_Count;
+	public static int m_i_Ball_Count;
 	//冰的个数
-	public static int m_list_Ice_Count;
+	public static int m_i_Ice_Count;
 	//定义的记录为空的局部变量
 	public int into1=1;
 	public int into2=2;

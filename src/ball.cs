@@ -88,7 +88,7 @@ public class ball : MonoBehaviour
 		// initialize of the second time game begin 
 		Game_win_fail.m_b_Time_play_ball_win_fail = false;
 		// input excel ball count
-		m_i_Exce_ball_count = SaveExcelData.m_list_Ball_Count;
+		m_i_Exce_ball_count = SaveExcelData.m_i_Ball_Count;
 
 		// 击中球无法使用
 		JudgeGame.m_b_Judge_hit_ball = false;
