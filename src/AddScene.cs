@@ -336,7 +336,7 @@ public class AddScene : MonoBehaviour
                     if ((ball.m_ball_object && ball.m_ball_object.transform.position.z > 78) || (Gameland.m_g_land_object && Gameland.m_g_land_object.transform.position.z > 78))
                     {
 
-                        JudgeGame_win_fail.m_b_jude_ball_scroll_space = true;
+                        JudgeGame_win_fail.m_b_judge_ball_scroll_space = true;
 
 
                         if (!Game_win_fail.m_b_Time_play_ball_win_fail)

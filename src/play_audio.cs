@@ -206,9 +206,9 @@ public class play_audio : MonoBehaviour
 			m_audio_hit_ball_play.Stop ();
 		}
 
-		if (JudgeGame_win_fail.m_b_jude_ball_scroll_space) {
+		if (JudgeGame_win_fail.m_b_judge_ball_scroll_space) {
 			m_audio_hit_ball_play.Stop ();
-			JudgeGame_win_fail.m_b_jude_ball_scroll_space = false;
+			JudgeGame_win_fail.m_b_judge_ball_scroll_space = false;
 		}
 	}
 }
