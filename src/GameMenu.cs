@@ -138,8 +138,8 @@ public class GameMenu : MonoBehaviour {
 	const int m_i_bollet_space_y = 130;//子的坐标y
 	const int m_i_star_left = 40;//小星星左边的距离
 	const int m_i_star_up = 290;//小星星到上边的距离
-	const int m_i_star_botton_smail = 20;//小星星下边的坐标
-	const int m_i_star_right_smail = 20;//小星星右边的坐标
+	const int m_i_star_width = 20;//小星星的宽度
+	const int m_i_star_height = 20;//小星星的高度
 	const int m_i_star_space_three = 20;
 	const int m_i_star_space = 30;
 	const int localbig = 15;
@@ -240,12 +240,12 @@ public class GameMenu : MonoBehaviour {
 	
 	private Get_level_list m_level_level = new Get_level_list();//获得当前选择的价钱
 	/// <summary>
-	/// These three rects are the one-, two- and three-star slots, each m_i_star_botton_smail (20)
+	/// These three rects are the one-, two- and three-star slots, each m_i_star_width (20)
 	/// wide and placed side by side from x = 40.
 	/// </summary>
-	private Rect m_level_rect_left = new Rect(40f,m_i_star_up,m_i_star_botton_smail,m_i_star_right_smail);
-	private Rect m_level_rect_middle = new Rect(m_i_star_left + m_i_star_botton_smail * 1f,m_i_star_up,m_i_star_botton_smail,m_i_star_right_smail);
-	private Rect m_level_rect_right = new Rect(m_i_star_left+ m_i_star_botton_smail * 2f,m_i_star_up,m_i_star_botton_smail,m_i_star_right_smail);
+	private Rect m_level_rect_left = new Rect(40f,m_i_star_up,m_i_star_width,m_i_star_height);
+	private Rect m_level_rect_middle = new Rect(m_i_star_left + m_i_star_width * 1f,m_i_star_up,m_i_star_width,m_i_star_height);
+	private Rect m_level_rect_right = new Rect(m_i_star_left+ m_i_star_width * 2f,m_i_star_up,m_i_star_width,m_i_star_height);
 	/// <summary>
 	/// Textures load before readGameRecord, and the star and score arrays are filled with -1 first,
 	/// so saved values overwrite the "no record" markers rather than the other way round.
@@ -2193,7 +2193,7 @@ public class GameMenu : MonoBehaviour {
 			}
 			
 			for(int j=0;j<3;j++)
-				GUI.Button(new Rect(m_i_slope_row+m_i_star_left+j*m_i_star_botton_smail+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_botton_smail ,m_i_star_right_smail ),string.Empty,"starsmailnull");
+				GUI.Button(new Rect(m_i_slope_row+m_i_star_left+j*m_i_star_width+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_width ,m_i_star_height ),string.Empty,"starsmailnull");
 			//关卡超过记录
 		    if(i > recordlevel.m_i_clear_lock_next_to_level)
 		    { 
@@ -2205,7 +2205,7 @@ public class GameMenu : MonoBehaviour {
 		    	// The loop uses the stored count. A level still at -1 draws no yellow stars.
 		    	for(int j=0;j<recordlevel.m_i_Array_level_star[i];j++)
 		    	{
-			     	GUI.Button(new Rect(m_i_slope_row+m_i_star_left+j*m_i_star_botton_smail+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_botton_smail ,m_i_star_right_smail ),string.Empty,"starsmailyellow");
+			     	GUI.Button(new Rect(m_i_slope_row+m_i_star_left+j*m_i_star_width+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_width ,m_i_star_height ),string.Empty,"starsmailyellow");
 			    }
 			}
 
