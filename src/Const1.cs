@@ -25,8 +25,8 @@ public class Const1 : MonoBehaviour {
 	/// These are computed once, when the class is first used, so they do not follow later screen
 	/// size changes.
 	/// </summary>
-	public static float scaleWidth = Screen.width / 480.0f;
-	public static float scaleHeight = Screen.height / 800.0f;
+	public static float scaleWidth = Screen.width / originalScreenWidth;
+	public static float scaleHeight = Screen.height / originalScreenHeight;
 
 	public static int dianjin_MCoin = 150;
 
@@ -45,8 +45,8 @@ public class Const1 : MonoBehaviour {
 	{
 		// These are scale factors against a 480x800 layout. For example, a 1080x1920 screen gives
 		// 2.25 and 2.4.
-		float tempw = (float)Screen.width/ 480;
-		float temph = (float)Screen.height / 800;
+		float tempw = Screen.width / originalScreenWidth;
+		float temph = Screen.height / originalScreenHeight;
 		// Picking the smaller factor keeps the aspect ratio and makes the element fit both
 		// dimensions.
 		if (realease) {

@@ -243,7 +243,7 @@ public class GameMenu : MonoBehaviour {
 	/// These three rects are the one-, two- and three-star slots, each m_i_star_width (20)
 	/// wide and placed side by side from x = 40.
 	/// </summary>
-	private Rect m_level_rect_left = new Rect(40f,m_i_star_up,m_i_star_width,m_i_star_height);
+	private Rect m_level_rect_left = new Rect(m_i_star_left,m_i_star_up,m_i_star_width,m_i_star_height);
 	private Rect m_level_rect_middle = new Rect(m_i_star_left + m_i_star_width * 1f,m_i_star_up,m_i_star_width,m_i_star_height);
 	private Rect m_level_rect_right = new Rect(m_i_star_left+ m_i_star_width * 2f,m_i_star_up,m_i_star_width,m_i_star_height);
 	/// <summary>
@@ -2165,8 +2165,8 @@ public class GameMenu : MonoBehaviour {
 		for(int i=0;i<65;i++)
 		{
 			m_b_level_alpha=false;
-			int m_i_row=i/5;
-			int m_i_col=i%5;
+			int m_i_row=i/m_i_bollet_col;
+			int m_i_col=i%m_i_bollet_col;
 			//斜指的行数
 			int m_i_slope_row=0;
 			// The checks run in order on the changing m_i_row. Rows 0–3 stay on page 0, rows 4–7

@@ -147,7 +147,7 @@ public class Gameland : MonoBehaviour {
 						//使土板子的z轴为指定最大时的z轴
 						T_velocity.z=Mathf.Clamp(T_velocity.z, 1f, 50);
 						//使土板子的速度向量等于设置的速度向量
-						T_velocity = T_velocity.normalized * 50;
+						T_velocity = T_velocity.normalized * m_i_land_velocity;
 						// Any launch becomes straight down the lane at speed 50: x and y are
 						// zeroed, z is clamped to 1 through 50, then the vector is normalized and
 						// scaled.
@@ -201,7 +201,7 @@ public class Gameland : MonoBehaviour {
 				// Launch happens only while the cached speed is under 33; the result is always
 				// speed 50 straight down the lane.
 				if(T_velocity.magnitude < 33){
-					T_velocity = T_velocity.normalized * 50;
+					T_velocity = T_velocity.normalized * m_i_land_velocity;
 					JudgeGame.m_b_Judge_hit_ball = true;
 					landcount.m_i_land_play_music = 0;
 					this.rigidbody.velocity = T_velocity;
