@@ -69,22 +69,22 @@ public class play_audio : MonoBehaviour
 		m_audio_fail_music = gameObject.AddComponent<AudioSource> ();
 		m_audio_sayest_hit_ball_play = gameObject.AddComponent<AudioSource> ();
 		m_audio_plural_hit_ball_play = gameObject.AddComponent<AudioSource> ();
-		AudioClip ac_background = (Resources.Load ("music/gameing", typeof(AudioClip))) as AudioClip;
-		AudioClip ac_level = (Resources.Load ("music/opengame", typeof(AudioClip))) as AudioClip;
-		AudioClip ac_hit_ball = (Resources.Load ("music/scroll", typeof(AudioClip))) as AudioClip;
-		AudioClip ac_boom = (Resources.Load ("music/boon", typeof(AudioClip))) as AudioClip;
-		m_ac_win = (Resources.Load ("music/win", typeof(AudioClip))) as AudioClip;
-		m_ac_fail = (Resources.Load ("music/fail", typeof(AudioClip))) as AudioClip;
-		AudioClip ac_but = (Resources.Load ("music/sayest", typeof(AudioClip))) as AudioClip;	
-		AudioClip ac_but2 = (Resources.Load ("music/plural", typeof(AudioClip))) as AudioClip;		
-		m_audio_plural_hit_ball_play.clip = ac_but2;
+		AudioClip ac_background = Resources.Load ("music/gameing", typeof(AudioClip)) as AudioClip;
+		AudioClip ac_level = Resources.Load ("music/opengame", typeof(AudioClip)) as AudioClip;
+		AudioClip ac_hit_ball = Resources.Load ("music/scroll", typeof(AudioClip)) as AudioClip;
+		AudioClip ac_boom = Resources.Load ("music/boon", typeof(AudioClip)) as AudioClip;
+		m_ac_win = Resources.Load ("music/win", typeof(AudioClip)) as AudioClip;
+		m_ac_fail = Resources.Load ("music/fail", typeof(AudioClip)) as AudioClip;
+		AudioClip ac_sayest = Resources.Load ("music/sayest", typeof(AudioClip)) as AudioClip;	
+		AudioClip ac_plural = Resources.Load ("music/plural", typeof(AudioClip)) as AudioClip;		
+		m_audio_plural_hit_ball_play.clip = ac_plural;
 		m_audio_plural_hit_ball_play.playOnAwake = false;
 		m_audio_plural_hit_ball_play.loop = false;
 		m_audio_plural_hit_ball_play.bypassEffects = true;
 		m_audio_plural_hit_ball_play.volume = 1;
 
 		
-		m_audio_sayest_hit_ball_play.clip = ac_but;
+		m_audio_sayest_hit_ball_play.clip = ac_sayest;
 		m_audio_sayest_hit_ball_play.playOnAwake = false;
 		m_audio_sayest_hit_ball_play.loop = false;
 		m_audio_sayest_hit_ball_play.bypassEffects = true;
