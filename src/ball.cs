@@ -29,7 +29,7 @@ public class ball : MonoBehaviour
 	/// Set in Start so other scripts can reach the single ball without a scene search.
 	/// </summary>
 	public static GameObject m_ball_object;
-	public static bool m_b_won_daging;
+	public static bool m_b_won_dragging;
 	private bolletcollider m_c_bolletcollider;
 
 	/*
@@ -45,7 +45,7 @@ public class ball : MonoBehaviour
 		 * ball land begin initialize position
 		 * */
 		private Vector3 m_v3_Init;
-	protected bool m_b_won_ball_daging;
+	protected bool m_b_won_ball_dragging;
 	protected bool m_b_win;
 	protected float m_f_scal;
 
@@ -93,7 +93,7 @@ public class ball : MonoBehaviour
 		// 击中球无法使用
 		JudgeGame.m_b_Judge_hit_ball = false;
 		// 拖动击中后小球状态
-		m_b_won_daging = false;
+		m_b_won_dragging = false;
 		// 记录击中星球数
 		JudgeGame.m_i_Record_ball_change_star_count = 0;
 		// 球的使用状态
@@ -114,8 +114,7 @@ public class ball : MonoBehaviour
 		void Update ()
 		{
 		// Input is read only while a level is running and no menu is open.
-		AddScene.Game_State state = AddScene.m_Enum_State;
-		if (state !=  AddScene.Game_State.Gameing){return;}
+		if (AddScene.m_Enum_State !=  AddScene.Game_State.Gameing){return;}
 				if (GameMenu.m_E_Menu == GameMenu.m_E_Game_Menu_State.game_normal) {
 			if (AddScene.isPCMODE) {
 				Game_Play_ball_mouse ();
@@ -168,18 +167,18 @@ public class ball : MonoBehaviour
 								// Comparing the hit root to this transform lets clicks on any
 								// child collider of the ball count as grabbing it.
 								if (Physics.Raycast (ray, out hit) && hit.transform.root.transform == transform) {
-										m_b_won_daging = true;		
+										m_b_won_dragging = true;		
 								}
 						}
 
 
-						if ((Input.GetMouseButtonUp (0) && m_b_won_daging) == true) {
+						if ((Input.GetMouseButtonUp (0) && m_b_won_dragging) == true) {
 								// A release only throws once the ball has been dragged past z 4.5,
 								// half a unit beyond the start line at 4.
 								if (transform.position.z > 4.5f) {
 						
 										rigidbody.drag = 0f;
-										m_b_won_daging = false;	
+										m_b_won_dragging = false;	
 										rigidbody.useGravity = true;
 										JudgeGame.m_b_Judge_hit_ball_add_star = true;
 										Addscore.m_b_add_star_score = true;
@@ -279,9 +278,9 @@ public class ball : MonoBehaviour
 						if (Input.touches [0].phase == TouchPhase.Moved) {
 								if (m_b_is_Touch_ball == true) {
 										m_v2_currentScreenPoint = Input.touches [0].position;
-										Vector3 v_2 = new Vector3 (m_v2_currentScreenPoint.x, m_v3_ball_Screen_position.y, m_v3_ball_Screen_position.z);
-										Vector3 Vc_0 = Camera.main.ScreenToWorldPoint (v_2) + m_v3_ball_Screen_Word_Set;
-										transform.position = Vc_0;
+										Vector3 currentPosition = new Vector3 (m_v2_currentScreenPoint.x, m_v3_ball_Screen_position.y, m_v3_ball_Screen_position.z);
+										Vector3 currentWorldPosition = Camera.main.ScreenToWorldPoint (currentPosition) + m_v3_ball_Screen_Word_Set;
+										transform.position = currentWorldPosition;
 								}
 						} else if (Input.touches [0].phase == TouchPhase.Ended && m_b_is_Touch_ball && m_v2_currentScreenPoint.y > 120) { 
 				
@@ -317,16 +316,16 @@ public class ball : MonoBehaviour
 			if (c) {
 				if(!JudgeGame.m_b_Judge_hit_ball)
 				{
-					Vector3 v3 = c.WorldToScreenPoint(transform.position);
-					Vector3 v32 = new Vector3(Input.mousePosition.x,v3.y,v3.z);
-					Vector3 T_dist = c.ScreenToWorldPoint(v32);
-					Vector3 offset_x = c.ScreenToWorldPoint(v32)-transform.position;
+					Vector3 screenPosition = c.WorldToScreenPoint(transform.position);
+					Vector3 mScreenPosition = new Vector3(Input.mousePosition.x,screenPosition.y,screenPosition.z);
+					Vector3 T_dist = c.ScreenToWorldPoint(mScreenPosition);
+					Vector3 offset_x = c.ScreenToWorldPoint(mScreenPosition)-transform.position;
 					while (Input.GetMouseButton(0)) {
-						v32 = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, v3.z);
+						mScreenPosition = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPosition.z);
 						
 						
-						Vector3 offset_z = c.ScreenToWorldPoint (v32) - transform.position;
-						Vector3 T_dist1 = c.ScreenToWorldPoint (v32);
+						Vector3 offset_z = c.ScreenToWorldPoint (mScreenPosition) - transform.position;
+						Vector3 T_dist1 = c.ScreenToWorldPoint (mScreenPosition);
 						float temp_y = offset_z.y - T_dist.y;
 						float temp_x = T_dist1.x - offset_x.x;
 						Vector3 T_dist_z = c.ScreenToWorldPoint (transform.position);
