@@ -35,7 +35,7 @@ public class bolletcollider : MonoBehaviour {
 	// first run game, inititialize
 	void Start () {
 		m_bowling = gameObject.transform.position;
-		m_g_effect = (Resources.Load ("effect") as GameObject);
+		m_g_effect = Resources.Load ("effect") as GameObject;
 		m_b_play_music = false;
 	}
 
@@ -98,12 +98,11 @@ public void hit_drop_ball(int count)
 		// A target is hit: the blast effect spawns only when at most one "baozha" object already
 		// exists, and clears after 6 seconds.
 		if (other.tag.Equals ("land")) {
-			GameObject[] m_g_judge;
-			m_g_judge = GameObject.FindGameObjectsWithTag("baozha");
+			GameObject[] m_g_judge = GameObject.FindGameObjectsWithTag("baozha");
 			if(m_g_judge.Length <= 1)
 			{
-				GameObject g1 =(GameObject)Instantiate (m_g_effect, new Vector3 (other.transform.position.x, other.transform.position.y, other.transform.position.z), Quaternion.identity);
-				Destroy (g1, 6);
+				GameObject effect =(GameObject)Instantiate (m_g_effect, other.transform.position, Quaternion.identity);
+				Destroy (effect, 6);
 			}
 			m_b_collider_delete_land = true;
 	

@@ -8,7 +8,7 @@ public class hinder_collider : MonoBehaviour {
 	public static bool isDeleteIces;
 	// Use this for initialization
 	void Start () {
-		m_g_effect = (Resources.Load ("effect") as GameObject);
+		m_g_effect = Resources.Load ("effect") as GameObject;
 	}
 	
 	// Update is called once per frame
@@ -19,12 +19,11 @@ public class hinder_collider : MonoBehaviour {
 	void OnTriggerEnter(Collider other)
 	{
 		if (other.tag.Equals ("land")) {
-			GameObject[] m_g_judge;
-			m_g_judge = GameObject.FindGameObjectsWithTag("baozha");
+			GameObject[] m_g_judge = GameObject.FindGameObjectsWithTag("baozha");
 			if(m_g_judge.Length <= 1)
 			{
-				GameObject g1 =(GameObject)Instantiate (m_g_effect, new Vector3 (other.transform.position.x, other.transform.position.y, other.transform.position.z), Quaternion.identity);
-				Destroy (g1, 6);
+				GameObject effect =(GameObject)Instantiate (m_g_effect, other.transform.position, Quaternion.identity);
+				Destroy (effect, 6);
 			}
 			bolletcollider.m_b_collider_delete_land = true;
 			isDeleteIces = true;

@@ -19,7 +19,7 @@ public class ice_collider : MonoBehaviour
 		m_g_ice = (GameObject)Resources.Load ("bottle", typeof(GameObject));
 		m_g_ice_particle = (GameObject)Resources.Load ("ice_land_particle", typeof(GameObject));
 		m_g_ice_Object = gameObject;
-		m_g_effect = (Resources.Load ("effect") as GameObject);
+		m_g_effect = Resources.Load ("effect") as GameObject;
 	}
 
 	
@@ -51,12 +51,11 @@ public class ice_collider : MonoBehaviour
 	void OnTriggerEnter (Collider other)
 	{
 		if (other.tag.Equals ("land")) {
-			GameObject[] m_g_judge;
-			m_g_judge = GameObject.FindGameObjectsWithTag("baozha");
+			GameObject[] m_g_judge = GameObject.FindGameObjectsWithTag("baozha");
 			if(m_g_judge.Length <= 1)
 			{
-				GameObject g1 =(GameObject)Instantiate (m_g_effect, new Vector3 (other.transform.position.x, other.transform.position.y, other.transform.position.z), Quaternion.identity);
-				Destroy (g1, 6);
+				GameObject effect =(GameObject)Instantiate (m_g_effect, other.transform.position, Quaternion.identity);
+				Destroy (effect, 6);
 			}
 			// Clears the game timer when a target is struck here.
 			m_g_judge = null;
