@@ -345,7 +345,7 @@ public class AddScene : MonoBehaviour
                             // or 4 seconds when the level has three or more pins. This lets pins
                             // finish falling before they are counted.
                             m_f_Bowling_Set_Time += Time.deltaTime;
-                            Int32 num = 3;
+                            int num = 3;
                             if (SaveExcelData.m_i_Ball_Count >= 3)
                             {
                                 num = 4;
@@ -812,7 +812,7 @@ public class AddScene : MonoBehaviour
                 for (int i = 0; i < ice_bowling_go.Length; i++)
                 {
                     Instantiate(m_g_change_bowling, ice_bowling_go[i].transform.position, Quaternion.identity);
-                    DestroyImmediate(ice_bowling_go[i]); ;
+                    DestroyImmediate(ice_bowling_go[i]);
                 }
                 UseBallCount.m_i_ice_pos_count = 0;
                 hinder_collider.isDeleteIces = false;

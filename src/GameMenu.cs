@@ -776,8 +776,7 @@ public class GameMenu : MonoBehaviour {
 		{
 			if(!JudgeGame.m_b_Judge_hit_ball)
 			{
-				GameObject[]	m_Ice_Obstacle_Array_ball;
-				m_Ice_Obstacle_Array_ball=GameObject.FindGameObjectsWithTag("ice");
+				GameObject[]	m_Ice_Obstacle_Array_ball=GameObject.FindGameObjectsWithTag("ice");
 				// A sweeper is spent only when at least one object has that tag, so pressing on an
 				// empty field costs nothing. The picker closes either way.
 				if(m_Ice_Obstacle_Array_ball.Length>0)
@@ -798,8 +797,7 @@ public class GameMenu : MonoBehaviour {
 			if(!JudgeGame.m_b_Judge_hit_ball)
 			{
 				
-				GameObject[]	m_Ice_Obstacle_Array_Hinder;
-				m_Ice_Obstacle_Array_Hinder=GameObject.FindGameObjectsWithTag("hinder");
+				GameObject[]	m_Ice_Obstacle_Array_Hinder=GameObject.FindGameObjectsWithTag("hinder");
 				if(m_Ice_Obstacle_Array_Hinder.Length>0)
 				{
 					if(Sweep_Clear.m_Sweep_Clear>0)
@@ -994,7 +992,7 @@ public class GameMenu : MonoBehaviour {
 					if(Const1.dianjin_MCoin >= 100)
 					{
 						Const1.dianjin_MCoin-=100;
-						buyDropSuccess(13+"");
+						buyDropSuccess("13");
 					}
 					else
 					{
@@ -1502,8 +1500,7 @@ public class GameMenu : MonoBehaviour {
 	
 	public Rect local_rect(Rect r)
 	{
-	    Rect m_rect=r;
-		return m_rect;
+		return r;
 	}
 	/// <summary>
 	/// A positive count is drawn as digits. At 0 a "+" shortcut to the shop is shown in its place.
@@ -2347,8 +2344,7 @@ public class GameMenu : MonoBehaviour {
 		//显示
 	public void show_current_score(Rect f_rect)
 	{
-		int m_i_score=Addscore.Get_current_score();
-		drawValue(f_rect,m_i_score);
+		drawValue(f_rect,Addscore.Get_current_score());
 	}
 	public void show_all_score(Rect f_rect)
 	{
@@ -2599,8 +2595,7 @@ public class GameMenu : MonoBehaviour {
 	    	m_f_move_x_end = Input.touches[0].position.x;  //手触摸离开后的位置记录
 	    	m_f_T_Move_space = m_f_move_x_end-m_f_move_x_begin;   //判断的距离为之前记录差
 	    }
-	    float m_f_Touch_move_space=0;       
-        m_f_Touch_move_space= Mathf.Abs(m_f_T_Move_space);
+	    float m_f_Touch_move_space= Mathf.Abs(m_f_T_Move_space);
 	    if(m_T_move_Touch.x >240)
 	    {
 	    	if(Input.GetTouch(0).phase == TouchPhase.Ended && m_f_Touch_move_space > 160)

@@ -79,8 +79,7 @@ public class SavePoint : MonoBehaviour {
 	  /// <returns></returns>
 	  public static bool HasPointKey(string pointKey)
 	  {
-		  bool isHaskey = PlayerPrefs.HasKey(pointKey);
-		  return isHaskey;
+		  return PlayerPrefs.HasKey(pointKey);
 	  }
 	  /// <summary>
 	  /// 删除指定对象信息

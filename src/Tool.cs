@@ -6,8 +6,7 @@ public class Tool{
 	public GameObject LoadModel(string model)
 	{
 		//从资源文件中加载model中的资源文件信息，可以是Prefab资源文件
-		GameObject kTemp = Resources.Load(model) as GameObject;
 		// Returns null when the path is missing or the asset is not a GameObject.
-		return kTemp;
+		return Resources.Load(model) as GameObject;
 	}
 }
