@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Static flags shared between scripts; none of them are reset in the code shown here.
+/// Static flags shared between scripts; this class itself never resets them.
 /// </summary>
 public class JudgeGame {
 	//相机状态
