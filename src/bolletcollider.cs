@@ -8,7 +8,7 @@ public class bolletcollider : MonoBehaviour {
 	// the hit's first ball
 	private int m_i_hit_first_ball;
 	// the hit's second ball
-	private int m_i_hit_scend_ball;
+	private int m_i_hit_second_ball;
 	// ball hit space the distance of z,
 	public static float m_i_ball_hit_space_z;
 	// the game all score count
@@ -129,19 +129,19 @@ public void hit_drop_ball(int count)
 			if(UseBallCount.m_i_ball_left_count == 1)
 			{
 				m_i_hit_first_ball++;
-				m_i_hit_scend_ball = 0;
-				m_i_hit_scend_ball = bolletcollider.m_ball_All_Score_count;
+				m_i_hit_second_ball = 0;
+				m_i_hit_second_ball = bolletcollider.m_ball_All_Score_count;
 				// The pins down so far less this pin's hit count picks the single or the plural sound.
-				sum = m_i_hit_scend_ball - m_i_hit_first_ball;
+				sum = m_i_hit_second_ball - m_i_hit_first_ball;
 
 				hit_drop_ball(sum);
 			}
 			if(UseBallCount.m_i_ball_left_count == 0)
 			{
 				m_i_hit_first_ball++;
-				m_i_hit_scend_ball =0;
-				m_i_hit_scend_ball = bolletcollider.m_ball_All_Score_count;
-				sum = m_i_hit_scend_ball - m_i_hit_first_ball;
+				m_i_hit_second_ball =0;
+				m_i_hit_second_ball = bolletcollider.m_ball_All_Score_count;
+				sum = m_i_hit_second_ball - m_i_hit_first_ball;
 				hit_drop_ball(sum);
 			}
 
