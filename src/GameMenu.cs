@@ -317,7 +317,7 @@ public class GameMenu : MonoBehaviour {
 		m_T_Transpa_into8=Resources.Load("gametool/8") as Texture;
 		m_T_Transpa_into9=Resources.Load("gametool/9") as Texture;
 		//是否可以过关
-		m_b_though_level=false;
+		m_b_through_level=false;
 		m_i_change_screen=0;
 		JudgeGame_win_fail.m_b_judge_win_fail_no_add=false;
 		//初始化星星
@@ -436,7 +436,7 @@ public class GameMenu : MonoBehaviour {
 				}
 				else if(m_E_Menu==m_E_Game_Menu_State.Show_Clear_shopping_level_Star_menu)
 				{
-					Shopping_by_though_Level();
+					Shopping_by_through_Level();
 				}
 				
 				// Win, fail, pause and unlock screens keep the tool bar visible but inert: these
@@ -930,7 +930,7 @@ public class GameMenu : MonoBehaviour {
         PlayerPrefs.Save();
     }
 	
-	public void Shopping_by_though_Level()
+	public void Shopping_by_through_Level()
 	{
 		//记录所有星条数
 		if(UseBallCount.allStarNumber==0)
@@ -2544,7 +2544,7 @@ public class GameMenu : MonoBehaviour {
 	private float m_f_Touch_movex_3=0;
 	private Vector2 m_T_move_Touch;//移动的距离
 	//创建判断过关
-	public static bool m_b_though_level;
+	public static bool m_b_through_level;
 	//创建测试过关
 	public static bool winState_make_once = false;
 	
