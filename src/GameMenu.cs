@@ -2223,9 +2223,7 @@ public class GameMenu : MonoBehaviour {
 					JudgeGame.m_b_Judge_hit_ball=false;
 					m_E_ice_Menu=m_E_Game_ice_State.game_delete_hinder_and_hinder;
 					//记录每关的关卡按钮
-					int[,] m_i_level_record=new int[5,4];
-					m_i_level_record[m_i_col,m_i_row]=i;
-					recordlevel.m_i_record_Current_Select_level_and_clear_lock_level=m_i_level_record[m_i_col,m_i_row];
+					recordlevel.m_i_record_Current_Select_level_and_clear_lock_level=i;
 					m_b_Select_State=false;
 					recordlevel.m_i_record_Select_level=i;
 					play_audio.m_e_audio=play_audio.m_E_audio_play.audio_begin_play;
