@@ -41,7 +41,7 @@ public class Const1 : MonoBehaviour {
 	}
 
 	//判断每个按钮高宽。
-	public static float getGameScale(bool realease,int type)
+	public static float getGameScale(bool keepAspect,int type)
 	{
 		// These are scale factors against a 480x800 layout. For example, a 1080x1920 screen gives
 		// 2.25 and 2.4.
@@ -49,7 +49,7 @@ public class Const1 : MonoBehaviour {
 		float temph = Screen.height / originalScreenHeight;
 		// Picking the smaller factor keeps the aspect ratio and makes the element fit both
 		// dimensions.
-		if (realease) {
+		if (keepAspect) {
 			if(tempw <= temph)
 			{
 				return tempw;
@@ -71,7 +71,7 @@ public class Const1 : MonoBehaviour {
 			
 		}
 		
-		// This is reached only when realease is false and type is neither 0 nor 1.
+		// This is reached only when keepAspect is false and type is neither 0 nor 1.
 		return 1;
 		
 	}
