@@ -11,7 +11,7 @@ public class JudgeGame_win_fail : MonoBehaviour {
 	//是否处于一关的成功设置
 	public static bool m_b_judge_ball_scroll_space;
 	//获取土对象的z轴世界坐标
-	private GameObject m_g_v3_Object_position;
+	private GameObject m_g_land_object;
 	//是否成功去掉了土板子
 	public static bool m_b_Win_fail_land_ball;
 	// Use this for initialization
@@ -25,12 +25,12 @@ public class JudgeGame_win_fail : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		//获取土对象
-		m_g_v3_Object_position = Gameland.m_g_land_object;
+		m_g_land_object = Gameland.m_g_land_object;
 		//土板子关卡的得分
 		m_i_judge_record_Exce_ball_count = SaveExcelData.m_i_Ball_Count;
 			// Reaching z 26 or more counts as a win; this check runs every frame and sets nothing
 			// on failure.
-			if (m_g_v3_Object_position.transform.position.z >= 26){
+			if (m_g_land_object.transform.position.z >= 26){
 				GameResource.m_E_menu_win_fail = GameResource.m_E_win_fail.Game_win;
 			}
 
