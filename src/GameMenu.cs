@@ -2164,33 +2164,33 @@ public class GameMenu : MonoBehaviour {
 			m_b_level_alpha=false;
 			int m_i_row=i/m_i_bollet_col;
 			int m_i_col=i%m_i_bollet_col;
-			//斜指的行数
-			int m_i_slope_row=0;
+			//所在页的x坐标偏移
+			int m_i_page_x=0;
 			// The checks run in order on the changing m_i_row. Rows 0–3 stay on page 0, rows 4–7
 			// become 0–3 at x+480, rows 8–11 become 0–3 at x+960, and row 12 becomes 0 at x+1440.
 			// For example, level index 23 is row 4, col 3, so it shows in the top row of page 1.
 			if(m_i_row<=4)
 			{
-				m_i_slope_row=0;
+				m_i_page_x=0;
 			}
 			if(m_i_row >= 4 && m_i_row <=7)
 			{
 				m_i_row -=4;
-				m_i_slope_row=12*40;
+				m_i_page_x=12*40;
 			}
 			if(m_i_row>=7 && m_i_row <=11)
 			{
 				m_i_row -=8;
-				m_i_slope_row=24*40;
+				m_i_page_x=24*40;
 			}
 			if(m_i_row >11 && m_i_row <= m_i_bollet_row)
 			{
 				m_i_row -=12;
-				m_i_slope_row=36*40;
+				m_i_page_x=36*40;
 			}
 			
 			for(int j=0;j<3;j++)
-				GUI.Button(new Rect(m_i_slope_row+m_i_star_left+j*m_i_star_width+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_width ,m_i_star_height ),string.Empty,"starsmailnull");
+				GUI.Button(new Rect(m_i_page_x+m_i_star_left+j*m_i_star_width+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_width ,m_i_star_height ),string.Empty,"starsmailnull");
 			//关卡超过记录
 		    if(i > recordlevel.m_i_clear_lock_next_to_level)
 		    { 
@@ -2202,11 +2202,11 @@ public class GameMenu : MonoBehaviour {
 		    	// The loop uses the stored count. A level still at -1 draws no yellow stars.
 		    	for(int j=0;j<recordlevel.m_i_Array_level_star[i];j++)
 		    	{
-			     	GUI.Button(new Rect(m_i_slope_row+m_i_star_left+j*m_i_star_width+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_width ,m_i_star_height ),string.Empty,"starsmailyellow");
+			     	GUI.Button(new Rect(m_i_page_x+m_i_star_left+j*m_i_star_width+m_i_col*(m_i_bollet_space_x+3) + ScrollPosition.x,m_i_star_up +13+ m_i_row*m_i_bollet_space_y ,m_i_star_width ,m_i_star_height ),string.Empty,"starsmailyellow");
 			    }
 			}
 
-			if(GUI.Button(new Rect(m_i_slope_row+56+ m_i_col*m_i_bollet_space_x + ScrollPosition.x,200f + m_i_row*m_i_bollet_space_y,69,102),string.Empty,"level_bullet"))
+			if(GUI.Button(new Rect(m_i_page_x+56+ m_i_col*m_i_bollet_space_x + ScrollPosition.x,200f + m_i_row*m_i_bollet_space_y,69,102),string.Empty,"level_bullet"))
 			{
 				if(!m_b_level_alpha)
 				{
@@ -2239,17 +2239,17 @@ public class GameMenu : MonoBehaviour {
 				// Numbers 1–9 are centred 6.5 px further right than two-digit numbers.
 				if(i < 9)
 				{
-					drawValue(new Rect(m_i_slope_row+74.5f+m_i_col*m_i_bollet_space_x + ScrollPosition.x,260f + m_i_row*m_i_bollet_space_y,10,19),i+1);
+					drawValue(new Rect(m_i_page_x+74.5f+m_i_col*m_i_bollet_space_x + ScrollPosition.x,260f + m_i_row*m_i_bollet_space_y,10,19),i+1);
 				}
 				if(i >= 9)
 				{
-					draw_Space_Value(new Rect(m_i_slope_row+68+m_i_col*m_i_bollet_space_x + ScrollPosition.x,260f + m_i_row*m_i_bollet_space_y,10,19),i+1);
+					draw_Space_Value(new Rect(m_i_page_x+68+m_i_col*m_i_bollet_space_x + ScrollPosition.x,260f + m_i_row*m_i_bollet_space_y,10,19),i+1);
 				}
 		
 			if(recordlevel.m_i_clear_lock_next_to_level < i )
 			{
 				//锁的图标
-				GUI.Button(new Rect(m_i_slope_row+m_f_Touch_movex_1+62+m_i_col*m_i_bollet_space_x + ScrollPosition.x,245f + m_i_row*m_i_bollet_space_y,36,45),string.Empty,"lock");
+				GUI.Button(new Rect(m_i_page_x+m_f_Touch_movex_1+62+m_i_col*m_i_bollet_space_x + ScrollPosition.x,245f + m_i_row*m_i_bollet_space_y,36,45),string.Empty,"lock");
 			}
 		  }
 		}
