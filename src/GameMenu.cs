@@ -686,7 +686,7 @@ public class GameMenu : MonoBehaviour {
 		if(GUI.Button(new Rect(410f,185f,58f,56f),string.Empty,"shaoba"))
 		{
 			{
-				if(!JudgeGame.m_b_Judge_hit_ball&&!JudgeGame.m_b_Judge_hit_ball)
+				if(!JudgeGame.m_b_Judge_hit_ball)
 				{
 					{
 						// With sweepers left, the button toggles the ice/obstacle picker. With
